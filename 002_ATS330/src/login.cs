@@ -49,8 +49,10 @@ namespace ATS330
         public static string strStopBits = "1";
         public static bool Uart_choose;
         public static bool Usb_choose;
+        public static bool Network_choose;
         public static bool Uart_Open;
         public static bool USB_Open;
+        public static bool Network_Open;
 
         private void login_Activated(object sender, EventArgs e)
         {

@@ -225,9 +225,8 @@ namespace DC100MR
 
         public void SaveToFile(string FileName)  //动态保存到指定文件
         {
-            // WriteAllLines without an encoding writes UTF-8, while LoadFromFile reads GB2312, so
-            // Chinese text saved here does not read back the same way.
-            System.IO.File.WriteAllLines(FileName, (string[])Lines.ToArray(typeof(string)));
+            // 与 LoadFromFile 相同，用 GB2312 保存
+            System.IO.File.WriteAllLines(FileName, (string[])Lines.ToArray(typeof(string)), Encoding.GetEncoding("GB2312"));
         }
 
         public bool LoadFromFile(string FileName)  //从指定文件加载到动态数组

@@ -483,6 +483,7 @@ namespace DC100MR
             if (fig_update == 0 && update_event == 0) return;
             // Unlike the HID paths, no packet is sent here. The tick handler calls Send_Pag right
             // after this on every tick.
+            if (this.homepage.m_serialPort.BytesToRead > 0) this.homepage.m_serialPort_DataReceived(null, null);//读取串口应答
             if (!this.homepage.received_uart) { num_usb = 0; error_uart = 1; }
             if (error_uart > 0)
             {
@@ -545,11 +546,10 @@ namespace DC100MR
                 case 2: //首包
                     timer_updata_uart.Interval = 500;
                     label2.Text = homepage.GetString("Upgrading");
-                    if (num_Uart != 0 && !resend)
+                    if (!resend)
                     {
-                        // g is the serial block number and j the byte offset into buffer. Each
-                        // data block moves j forward by 1024.
-                        g++;
+                        // g is the serial block number (counted up by the ACK in the reply) and j
+                        // the byte offset into buffer. Each data block moves j forward by 1024.
                         SendPack[0] = SOH;
                         SendPack[1] = (byte)(g);
                         SendPack[2] = (byte)(~g);

@@ -5,6 +5,64 @@ namespace DC102D
 {
     public partial class page_details : Form
     {
+        public int tag_details;     //显示的站点号（homepage.store 下标）
+        private bool conect = true; //上次显示时站点是否连接，初值 true 使打开时离线的站点也显示一次离线
+        private int station_state = 1;  //0：已显示离线
+        private int power_state_S1;     //市电图片的当前状态
+        private int power_state_S2;     //发电图片的当前状态
+
+        public page_details(homepage homepage, int tag_details)
+        {
+            InitializeComponent();
+            this.tag_details = tag_details;
+            Text = homepage.GetString("Details") + " " + homepage.store[tag_details].station_name;
+            tabPage1.Text = homepage.GetString("Overview");
+            tabPage2.Text = homepage.GetString("Genset");
+            tabPage3.Text = homepage.GetString("Electric");
+            tabPage4.Text = homepage.GetString("IO");
+            tabPage5.Text = homepage.GetString("Statistics");
+            tabPage6.Text = homepage.GetString("History");
+            groupBox1.Text = homepage.GetString("Mains");
+            groupBox2.Text = homepage.GetString("Generator");
+            groupBox3.Text = homepage.GetString("DigitalInput");
+            groupBox4.Text = homepage.GetString("DigitalOutput");
+            label94.Text = homepage.GetString("MainsLineVolt");
+            label95.Text = homepage.GetString("MainsPhaseVolt");
+            label96.Text = homepage.GetString("GenLineVolt");
+            label97.Text = homepage.GetString("GenPhaseVolt");
+            label143.Text = homepage.GetString("StartTimes");
+            label144.Text = homepage.GetString("RunTime");
+            label145.Text = homepage.GetString("InnerFanTime");
+            label146.Text = homepage.GetString("OuterFanTime");
+            label147.Text = homepage.GetString("ForwardEnergy");
+            label148.Text = homepage.GetString("ReverseEnergy");
+            label149.Text = homepage.GetString("AverageLoad");
+            label150.Text = homepage.GetString("RatedAverageLoad");
+            label151.Text = homepage.GetString("TotalWorkTime");
+            label152.Text = homepage.GetString("Date");
+            button1.Text = homepage.GetString("ReadHistory");
+            //历史表：列号即记录里的字序号，有名称的列用语言文字
+            for (int i = 1; i < 33; i++) dataGridView2.Columns[i].HeaderText = i.ToString();
+            dataGridView2.Columns[0].HeaderText = homepage.GetString("Fault");
+            dataGridView2.Columns[26].HeaderText = homepage.GetString("DI");
+            dataGridView2.Columns[27].HeaderText = homepage.GetString("Contact");
+            dataGridView2.Columns[28].HeaderText = homepage.GetString("RunTime");
+            dataGridView2.Columns[29].HeaderText = homepage.GetString("DO");
+            dataGridView2.Columns[30].HeaderText = homepage.GetString("FieldbusContact");
+            dataGridView2.Columns[31].HeaderText = homepage.GetString("Date");
+            dataGridView2.Columns[32].HeaderText = homepage.GetString("Time");
+            dataGridView2.Rows.Add(15);     //历史记录 15 条
+        }
+
+        //读取历史记录：后台轮询见 event_message 3 后以 cmd 3 从第 0 条起逐条读 index_num 条，读完置 history_finish
+        private void button1_Click(object sender, EventArgs e)
+        {
+            homepage.store[tag_details].index_cnt = 0;
+            homepage.store[tag_details].index_num = 15;
+            homepage.store[tag_details].event_message = 3;
+            progressBar1.Value = 0;
+            progressBar1.Visible = true;
+        }
 
         private void timer_data_Tick(object sender, EventArgs e)
         {   
@@ -572,6 +630,73 @@ namespace DC102D
                     dataGridView.Rows[row].Cells[col].Value = (dsdata / 100).ToString() + "." + (dsdata % 100 / 10).ToString() + (dsdata % 10).ToString();
             }
 
+        }
+        private void set_stringgrid_str(System.Windows.Forms.DataGridView dataGridView, int col, int row, string str)
+        {
+            dataGridView.Rows[row].Cells[col].Value = str;
+        }
+        /// <summary>
+        /// 有符号数据（最高位为符号位），同 homepage.DsData2，写入表格。
+        /// </summary>
+        private void set_stringgrid_data1(System.Windows.Forms.DataGridView dataGridView, int col, int row, int dsdata, int point)
+        {
+            if (((dsdata & 0x8000) > 0) && (dsdata < variable.data_open))
+            {
+                set_stringgrid_data(dataGridView, col, row, dsdata - 0x8000, point);
+                dataGridView.Rows[row].Cells[col].Value = "-" + dataGridView.Rows[row].Cells[col].Value;
+            }
+            else
+                set_stringgrid_data(dataGridView, col, row, dsdata, point);
+        }
+        /// <summary>
+        /// 离线显示：开入、开出、开关、指示灯复位，过程显示为离线（Strguocheng 的最后一项）。
+        /// </summary>
+        private void Offline_dis()
+        {
+            homepage.Setbitmap(pictureBox16, imageList_input, 3);
+            foreach (PictureBox pictureBox in new PictureBox[] { pictureBox17, pictureBox18, pictureBox19, pictureBox20, pictureBox21, pictureBox22, pictureBox41, pictureBox42 })
+                homepage.Setbitmap(pictureBox, imageList_input, 1);
+            foreach (Panel panel in new Panel[] { panel12, panel13, panel14, panel15, panel16, panel17 })
+                panel.BackColor = System.Drawing.Color.Gray;
+            foreach (PictureBox pictureBox in new PictureBox[] { pictureBox6, pictureBox7, pictureBox25, pictureBox26 })
+                homepage.Setbitmap(pictureBox, imageList1, 0);
+            foreach (PictureBox pictureBox in new PictureBox[] { pictureBox4, pictureBox5, pictureBox23, pictureBox24 })
+                homepage.Setbitmap(pictureBox, imageList_led, 0);
+            label153.Text = variable.Strguocheng[variable.Strguocheng.Length - 1];
+        }
+        /// <summary>
+        /// 开入开出标签：有信号的端子名（X1.1～X1.9：Rx_status[50]，Y1.1～Y1.6：Rx_status[51]）显示为红色。
+        /// </summary>
+        private void Set_IO_label()
+        {
+            Label[] input_label = { label79, label80, label81, label82, label83, label84, label85, label86, label87 };
+            Label[] output_label = { label88, label89, label90, label91, label92, label93 };
+            for (int i = 0; i < input_label.Length; i++)
+                input_label[i].ForeColor = ((homepage.store[tag_details].Rx_status[50] & (1 << i)) > 0) ? System.Drawing.Color.Red : System.Drawing.Color.Black;
+            for (int i = 0; i < output_label.Length; i++)
+                output_label[i].ForeColor = ((homepage.store[tag_details].Rx_status[51] & (1 << i)) > 0) ? System.Drawing.Color.Red : System.Drawing.Color.Black;
+        }
+        /// <summary>
+        /// 传感器表盘。type 为传感器类型：7 为电池电压表（0～40.0V），其它为温度表，sort 为温度量程档位：0 为 0～150℃，其它为 0～300℃。
+        /// </summary>
+        private void meter_panle_set(int type, int data, PictureBox pictureBox, int sort)
+        {
+            if (type == 7)
+                drawPin.DrawPin_sensor(pictureBox, imageList_meter, 400, 0, data, 1);
+            else if (sort == 0)
+                drawPin.DrawPin_sensor(pictureBox, imageList_meter, 150, 0, data, 0);
+            else
+                drawPin.DrawPin_sensor(pictureBox, imageList_meter, 300, 0, data, 0);
+        }
+        /// <summary>
+        /// 传感器数字显示，类型同 meter_panle_set。
+        /// </summary>
+        private void meter_digtal_set(int type, int data, Label label, int sort)
+        {
+            if (type == 7)
+                homepage.DsData1(label, data, 1, "V");
+            else
+                homepage.DsData1(label, data, 0, "℃");
         }
     }
 }

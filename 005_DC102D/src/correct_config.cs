@@ -9,6 +9,21 @@ namespace DC102D
 {
     public partial class correct_config : Form
     {
+        homepage homepage;
+        // 列0 实测值，列2 读出的系数，列3 写回的系数
+        private int[,] adjust_data = new int[21, 4];
+        private int[,] chanel_value = new int[6, 4];
+        private int[,] chanel_voltage = new int[4, 4];
+        private bool adjust_en;
+        private bool adjust_ch_en1;
+        private bool adjust_ch_en2;
+
+        public correct_config(homepage homepage)
+        {
+            InitializeComponent();
+            this.homepage = homepage;
+        }
+
         /// <summary>
         /// Polled by a timer: consumes the one-shot write/read completion flags set elsewhere and
         /// clears each before acting, so a given completion is handled once. The received block is

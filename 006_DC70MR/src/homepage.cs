@@ -75,14 +75,14 @@ namespace DC70MR
                     config.my_table[i].my_pages[j].cells = new string[100, 500];
                 }
 
-                config.my_table_olddata.my_pages = new variable.class_page[20];
-                config.my_table_olddata.page_name = new string[20];
-                config.my_table_olddata.cells_date = new string[10000];
-                config.my_table_olddata.network_date = new string[1000];
-                for (int j = 0; j < config.my_table_olddata.my_pages.Length; j++)
+                config.my_table_olddata[i].my_pages = new variable.class_page[20];
+                config.my_table_olddata[i].page_name = new string[20];
+                config.my_table_olddata[i].cells_date = new string[10000];
+                config.my_table_olddata[i].network_date = new string[1000];
+                for (int j = 0; j < config.my_table_olddata[i].my_pages.Length; j++)
                 {
-                    config.my_table_olddata.my_pages[j].col_nums = new int[100];
-                    config.my_table_olddata.my_pages[j].cells = new string[100, 500];
+                    config.my_table_olddata[i].my_pages[j].col_nums = new int[100];
+                    config.my_table_olddata[i].my_pages[j].cells = new string[100, 500];
                 }
             }
 
@@ -439,7 +439,8 @@ namespace DC70MR
             // Signal that the connection has been made.
             connectDone.Set();
             login.Network_Open = true;
-            check_Network_timer.Enabled = true;
+            // 不在套接字回调线程里启用 check_Network_timer：在 .NET 下这样启用的界面定时器从不走，
+            // 在 Mono 下它会走，其 Poll(-1) 在界面线程上等数据，而请求正由界面线程发出，界面就卡死了
         }
         private void Receive(Socket client)
         {
@@ -3261,7 +3262,7 @@ namespace DC70MR
                 }
             }
         }
-        private void m_serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        public void m_serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             System.Threading.Thread.Sleep(200);
             byte[] sRx = new byte[500];

@@ -116,6 +116,7 @@ namespace MC40CR
         /// be created before use.
         /// </summary>
         public static load_pageA[] childA = new load_pageA[5];
+        public static load_pageB[] childB = new load_pageB[5];
 
         /// <summary>
         /// cells is rectangular, so every row has the same column capacity even when col_nums gives
@@ -206,6 +207,7 @@ namespace MC40CR
         public static int[] ID_BYTE = new int[] 
         { 
             0xC40C,
+            0xDC72,     // DC72MR（form_class 2），主界面按 ID_BYTE[1] 识别
         };
 
         /// <summary>

@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Controller.Tests
+{
+    // 登录与修改密码（密码在 config.con 第3行工程师、第4行操作员）
+    [Collection("config.con")]
+    public class LoginTests
+    {
+        static readonly string Con = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.con";
+
+        static T Find<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+
+        // 主窗口按给定的两个密码启动，登录窗口不开串口
+        static homepage Start(string engineer, string op)
+        {
+            File.WriteAllLines(Con, new[] { "1=zenlaza", "2=1", "3=" + engineer, "4=" + op });
+            var hp = new homepage();
+            hp.Show();
+            login.Uart_choose = false;
+            return hp;
+        }
+
+        // 点击后弹出的 MessageBox 会阻塞：由定时器读出其文字并关闭
+        static string Message(Button b)
+        {
+            string shown = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form x in Application.OpenForms)
+                    if (x.GetType().Name == "MessageBoxForm")
+                    {
+                        shown = (string)x.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x);
+                        t.Stop();
+                        x.Close();
+                        break;
+                    }
+            };
+            t.Start();
+            b.PerformClick();
+            t.Stop();
+            return shown;
+        }
+
+        static void LogIn(homepage hp, int user, string password)
+        {
+            var lg = hp.MdiChildren.OfType<login>().Single();
+            Find<ComboBox>(lg, "comboBox1").SelectedIndex = user;
+            Find<TextBox>(lg, "textBox1").Text = password;
+        }
+
+        [Fact]
+        public void Login_RightPasswordOpensMenu_WrongOneIsRefused()
+        {
+            using (var hp = Start("", "op"))
+            {
+                homepage.admin_en = 0;
+                LogIn(hp, 0, "x");
+                var ok = Find<Button>(hp.MdiChildren.OfType<login>().Single(), "com");
+                Assert.Equal("Wrong password!", Message(ok));
+                Assert.Equal(0, homepage.admin_en);
+                Assert.False(hp.groupBox1.Visible);
+
+                LogIn(hp, 0, "");
+                ok.PerformClick();
+                Assert.Equal(1, homepage.admin_en);
+                Assert.True(hp.groupBox1.Visible);
+                Assert.Empty(hp.MdiChildren.OfType<login>());
+            }
+        }
+
+        [Fact]
+        public void ChangePassword_NewOneIsKeptAndChecked_BadEntriesRefused()
+        {
+            using (var hp = Start("", "op"))
+            using (var cp = new ATS330.changepassword())
+            {
+                cp.Show();
+                var ok = Find<Button>(cp, "button1");
+                Find<ComboBox>(cp, "comboBox1").SelectedIndex = 1;
+                Find<TextBox>(cp, "textBox1").Text = "bad";
+                Find<TextBox>(cp, "textBox2").Text = "new1";
+                Find<TextBox>(cp, "textBox3").Text = "new1";
+                Assert.Equal("Wrong password!", Message(ok));
+                Find<TextBox>(cp, "textBox1").Text = "op";
+                Find<TextBox>(cp, "textBox3").Text = "new2";
+                Assert.Equal("The two new passwords do not match!", Message(ok));
+                Find<TextBox>(cp, "textBox2").Text = "";
+                Find<TextBox>(cp, "textBox3").Text = "";
+                Assert.Equal("The password must not be empty!", Message(ok));
+                Assert.Equal("op", homepage.PWB);
+                Assert.Equal("4=op", File.ReadAllLines(Con)[3]);
+
+                Find<TextBox>(cp, "textBox2").Text = "new1";
+                Find<TextBox>(cp, "textBox3").Text = "new1";
+                ok.PerformClick();
+                Assert.Equal(DialogResult.OK, cp.DialogResult);
+                Assert.Equal(new[] { "1=zenlaza", "2=1", "3=", "4=new1" }, File.ReadAllLines(Con));
+
+                homepage.admin_en = 1;
+                LogIn(hp, 1, "op");
+                var login_ok = Find<Button>(hp.MdiChildren.OfType<login>().Single(), "com");
+                Assert.Equal("Wrong password!", Message(login_ok));
+                LogIn(hp, 1, "new1");
+                login_ok.PerformClick();
+                Assert.Equal(0, homepage.admin_en);
+            }
+        }
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Controller.Tests
+{
+    // 固件升级：update_page 把文件切成包，按应答（0x06、0x15、'C'）发下一包或重发
+    [Collection("config.con")]
+    public class UpdateTests
+    {
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        // 主窗口的升级按钮打开 update_page，载入文件（对话框之外）后按开始
+        static update_page StartUpdate(homepage hp, byte[] file)
+        {
+            typeof(homepage).GetMethod("button8_Click", Flags).Invoke(hp, new object[] { null, EventArgs.Empty });
+            var page = (update_page)typeof(homepage).GetField("update_Page", Flags).GetValue(hp);
+            file.CopyTo((byte[])typeof(update_page).GetField("buffer", Flags).GetValue(page), 0);
+            typeof(update_page).GetField("size", Flags).SetValue(page, (long)file.Length);
+            typeof(update_page).GetMethod("button3_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
+            return page;
+        }
+
+        static byte[] ReadPacket(NetworkStream s)
+        {
+            var head = new byte[4];
+            for (int n = 0; n < 4;) n += s.Read(head, n, 4 - n);
+            var buff = new byte[(head[2] << 8) | head[3]];
+            for (int n = 0; n < buff.Length;) n += s.Read(buff, n, buff.Length - n);
+            return buff;
+        }
+
+        static byte[] Slice(byte[] b, int from, int n)
+        {
+            var r = new byte[n];
+            Array.Copy(b, from, r, 0, n);
+            return r;
+        }
+
+        static void Reply(NetworkStream s, params byte[] r)
+        {
+            s.Write(new byte[] { 0, 0, 0, (byte)r.Length }, 0, 4);
+            s.Write(r, 0, r.Length);
+        }
+
+        // Modbus CRC-16（多项式 0xA001），包里高字节在前
+        static int Crc(byte[] p, int len)
+        {
+            int crc = 0xFFFF;
+            for (int i = 0; i < len; i++)
+            {
+                crc ^= p[i];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xA001 : crc >> 1;
+            }
+            return ((crc & 0xff) << 8) | (crc >> 8);
+        }
+
+        // 测试自己当 USB 设备：头包带文件长度，数据包 1024 字节带包号和 CRC，NAK 后重发同一包
+        [Fact]
+        public void Usb_CutsTheFileIntoPackets_AndResendsOnNak()
+        {
+            var device = new TcpListener(IPAddress.Loopback, 0);
+            device.Start();
+            Environment.SetEnvironmentVariable("CONTROLLER_HID_PORT", ((IPEndPoint)device.LocalEndpoint).Port.ToString());
+            var file = new byte[1500];
+            new Random(7).NextBytes(file);
+            using (var hp = LinkTests.Open())
+            {
+                login.Uart_choose = login.Network_choose = false;
+                login.Usb_choose = true;
+                login.USB_Open = true;
+                var accept = device.AcceptTcpClientAsync();
+                var page = StartUpdate(hp, file);
+                Assert.True(LinkTests.Wait(() => accept.IsCompleted));
+                var s = accept.Result.GetStream();
+                s.ReadTimeout = 20000;
+                Assert.True(LinkTests.Wait(() => s.DataAvailable));
+                var p = ReadPacket(s);
+                Assert.Equal(new byte[] { 0x01, 0, 255, 0, (byte)'1', (byte)'5', (byte)'0', (byte)'0', 0x20 }, Slice(p, 0, 9));
+                Assert.Equal(2, page.bag);
+                Reply(s, 0x06, 0x43);
+                Assert.True(LinkTests.Wait(() => s.DataAvailable));
+                p = ReadPacket(s);
+                Assert.Equal(new byte[] { 0x01, 1, 0xFE }, Slice(p, 0, 3));
+                Assert.Equal(Slice(file, 0, 1024), Slice(p, 3, 1024));
+                Assert.Equal(Crc(p, 1027), (p[1027] << 8) | p[1028]);
+                Reply(s, 0x15);
+                Assert.True(LinkTests.Wait(() => s.DataAvailable));
+                var again = ReadPacket(s);
+                Assert.Equal(Slice(p, 0, 1029), Slice(again, 0, 1029));
+                Assert.True(page.resend);
+                Reply(s, 0x06);
+                Assert.True(LinkTests.Wait(() => s.DataAvailable));
+                p = ReadPacket(s);
+                Assert.Equal(2, p[1]);
+                Assert.Equal(Slice(file, 1024, 476), Slice(p, 3, 476));
+                page.timer_updata_uart.Enabled = false;
+                accept.Result.Close();
+                LinkTests.Release(hp);
+            }
+            device.Stop();
+        }
+
+        // 一次完整的升级，经程序自己的串口或 USB 收发代码到控制器替身，替身收到的正是文件的字节
+        [Theory]
+        [InlineData("usb")]
+        public void Update_SendsTheWholeFileToTheController(string link)
+        {
+            string run = "/tmp/updatetests-" + link;
+            int hid = LinkTests.FreePort(), tcp = LinkTests.FreePort();
+            Environment.SetEnvironmentVariable("CONTROLLER_HID_PORT", hid.ToString());
+            File.Delete(run + "/update.bin");
+            LinkTests.Script(run, "/dev/ttyUSB5", hid, tcp, "");
+            try
+            {
+                var file = new byte[2500];
+                new Random(3).NextBytes(file);
+                using (var hp = LinkTests.Open())
+                {
+                    LinkTests.Choose(hp, link, "/dev/ttyUSB5", tcp);
+                    Assert.True(LinkTests.Wait(() => login.Uart_Open || login.USB_Open));
+                    var page = StartUpdate(hp, file);
+                                        Assert.True(LinkTests.Wait(() => File.Exists(run + "/update.bin")));
+                    Assert.Equal(file, File.ReadAllBytes(run + "/update.bin"));
+                    Assert.Equal(3, page.progressBar1.Maximum);
+                    page.timer_updata_uart.Enabled = false;
+                    LinkTests.Release(hp);
+                }
+            }
+            finally
+            {
+                LinkTests.Script(run, "/dev/ttyUSB5", hid, tcp, "stop all");
+            }
+        }
+    }
+}
