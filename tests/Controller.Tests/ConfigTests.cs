@@ -19,9 +19,8 @@ namespace Controller.Tests
 
         static T Find<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
-        static bool Wait(Func<bool> done, [CallerLineNumber] int line = 0)
+        static bool Wait(Func<bool> done)
         {
-            File.AppendAllText("/tmp/h5/dbg.txt", $"wait line {line} cmd={homepage.para.cmd} ev={homepage.para.event_message} conect={homepage.para.conect} open={login.Network_Open} rd={homepage.para.flag_rd_finish} idx={homepage.para.index} num={homepage.para.index_num} cn={homepage.config_number} fc={homepage.para.form_class} vi={variable.index} si={variable.send_index} et={homepage.store[variable.send_index].error_type} ac={homepage.para.addr_com}\n");
             for (var t = DateTime.Now; DateTime.Now - t < TimeSpan.FromSeconds(20) && !done();) Application.DoEvents();
             return done();
         }
@@ -91,7 +90,7 @@ namespace Controller.Tests
 
         static string Here([CallerFilePath] string file = null) => Path.GetDirectoryName(file);
 
-        // 网口连上控制器替身（参数块 0x4000 起预置数值）：工程师打开配置，载入样表，读出参数块，
+        // USB 连上控制器替身（参数块 0x4000 起预置数值）：工程师打开配置，载入样表，读出参数块，
         // 改一个值写入，成功提示显示；替身收下（写后主界面再读，表里是替身的值）；操作员打不开配置
         [Fact]
         public void Window_ReadsTheParameterBlock_AndWritesAChangedValueBack()
@@ -100,23 +99,26 @@ namespace Controller.Tests
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            var controller = Process.Start(new ProcessStartInfo("python3", $"{Here()}/../../stubs/controller.py --tcp-port {port} --set 0x4000=1450,230,1,0,5000,55,65,300") { UseShellExecute = false, RedirectStandardOutput = true });
+            var controller = Process.Start(new ProcessStartInfo("python3", $"{Here()}/../../stubs/controller.py --hid-port {port} --set 0x4000=1450,230,1,0,5000,55,65,300") { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
                 controller.StandardOutput.ReadLine();   // controller ready
+                homepage.stop_backwork = true;   // 像刚启动：先前测试留下的主窗口后台线程停下，没有打开的站点
+                for (var t0 = DateTime.Now; DateTime.Now - t0 < TimeSpan.FromSeconds(1);) Application.DoEvents();
+                variable.index = 0;
                 using (var t = new Timer { Interval = 100 })
                 using (var hp = new homepage())
                 {
+                    var shown = Answer(Sample, t);   // 文件对话框选样表；消息框（出错时）记下并关掉
                     hp.Show();
+                    Environment.SetEnvironmentVariable("CONTROLLER_HID_PORT", port.ToString());
                     login.Uart_choose = false;
-                    login.Usb_choose = false;
-                    login.Network_choose = true;
-                    homepage.state.ip = IPAddress.Loopback;
-                    homepage.state.port = port;
-                    var c = new DC70MR.com(hp);   // 在 com 里选网口 127.0.0.1 按确定
+                    login.Usb_choose = true;
+                    login.Network_choose = false;
+                    var c = new DC70MR.com(hp);   // 在 com 里选 USB 按确定
                     c.Show();
                     c.AcceptButton.PerformClick();
-                    Assert.True(Wait(() => login.Network_Open && homepage.para.cmd == 0 && homepage.para.event_message == 0));   // 连上后的首次读取已完
+                    Assert.True(Wait(() => login.USB_Open && homepage.para.cmd == 0 && homepage.para.event_message == 0));   // 连上后的首次读取已完
                     hp.groupBox1.Visible = true;   // 登录后的主菜单
                     homepage.admin_en = 0;
                     Find<Button>(hp, "config_button").PerformClick();
@@ -126,7 +128,6 @@ namespace Controller.Tests
                     var f = hp.MdiChildren.OfType<config>().Single();
                     var grid = Find<DataGridView>(f, "dataGridView1");
 
-                    var shown = Answer(Sample, t);   // 文件对话框选样表；消息框（出错时）记下并关掉
                     Find<Button>(f, "button1").PerformClick();
                     Assert.Equal("1500", grid.Rows[0].Cells[3].Value);   // 样表里的值
 
@@ -139,7 +140,7 @@ namespace Controller.Tests
                     grid.BeginEdit(true);
                     grid.EditingControl.Text = "245";
                     grid.EndEdit();
-                    homepage.para.Rx_data[0, 1] = 0;
+                    homepage.para.Rx_data[0, 1] = 0;   // 写入后主界面再读一遍：245 只能是替身收下的值
                     Find<Button>(f, "button3").PerformClick();
                     Assert.Equal(245, homepage.para.Tx_data[0, 1]);
                     Assert.True(Wait(() => Find<Label>(f, "label2").Visible));
@@ -150,8 +151,7 @@ namespace Controller.Tests
                     Assert.True(hp.groupBox1.Visible);
                     homepage.stop_backwork = true;   // 后台线程停下后关链路
                     Assert.True(Wait(() => !hp.backgroundWorker.IsBusy));
-                    homepage.state.workSocket.Close();
-                    login.Network_choose = login.Network_Open = false;
+                    login.Usb_choose = login.USB_Open = false;
                 }
             }
             finally

@@ -20,6 +20,7 @@ namespace Controller.Tests
             variable.index = 0;
             variable.serlect = 0;
             var h = new homepage();
+            h.m_serialPort.PortName = "/dev/ttyNONE";   // 后台线程打不开串口，不碰本机的串口设备
             h.Show();
             return h;
         }
