@@ -65,14 +65,12 @@ namespace Controller.Tests
             l.Stop();
             var controller = Process.Start(new ProcessStartInfo("python3", $"{Here()}/../../stubs/controller.py --tcp-port {port}") { UseShellExecute = false, RedirectStandardOutput = true });
             controller.StandardOutput.ReadLine();   // controller ready
-            homepage.state.ip = IPAddress.Loopback;
-            homepage.state.port = port;
-            var hp = new homepage();
+            var hp = LinkTests.Open();
             try
             {
-                hp.Show();      // 登录窗口选了串口，改为网口（同 com 的网口选项）
-                login.Uart_choose = false;
-                login.Network_choose = true;
+                homepage.para.form_class = 1;       // com 连接时按型号 1（DC70MR）核对识别块
+                homepage.para.form_class_read = 0;
+                LinkTests.Choose(hp, "net", "", port);      // com 里选网口 127.0.0.1
                 homepage.store[1].form_class = 1;
                 homepage.store[1].addr_com = 1;
                 homepage.store[1].cmd = 1;
