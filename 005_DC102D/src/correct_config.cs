@@ -416,28 +416,28 @@ namespace DC102D
             // in the same order the read path in timer_data_Tick recombines them.
             j = 0;
             i = 0;
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i] >> 16);
-            homepage.para.Tx_data[5, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i] >> 16);
+            homepage.para.Tx_data[6, j++] = (ushort)(v[i++] & 0xFFFF);
             homepage.para.index = 6;
             homepage.para.index_cnt = 0;
             homepage.para.index_num = 1;
@@ -452,7 +452,7 @@ namespace DC102D
             int i = 0;
             while (i < 22)
             {
-                homepage.para.Tx_data[5, i] = 0;
+                homepage.para.Tx_data[6, i] = 0;
                 i++;
             }
             homepage.para.index = 6;
