@@ -46,8 +46,10 @@ int poll(struct pollfd *fds, nfds_t nfds, int timeout)
     static int (*real_poll)(struct pollfd *, nfds_t, int);
     int n;
 
+    int e = errno;   /* dlsym 会改 errno，X 连接等调用者在 poll 后还看 errno */
     if (!real_poll) real_poll = (int (*)(struct pollfd *, nfds_t, int))dlsym(RTLD_NEXT, "poll");
     if (!real_ioctl) real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+    errno = e;
     if (nfds == 1 && timeout < 0 && fds[0].events == POLLIN && fds[0].fd >= 0 && fds[0].fd < 1024
         && serial[fds[0].fd] && real_ioctl(fds[0].fd, FIONREAD, &n) == 0 && n == 0)
     {

@@ -7,7 +7,7 @@ namespace DC70MR
     // 添加站点：型号、站号、站名、密码，占用第一个空位并打开站点窗口
     public partial class add_page : Form
     {
-        private homepage homepage;
+        protected homepage homepage;
 
         public add_page(homepage homepage)
         {
@@ -55,7 +55,7 @@ namespace DC70MR
             }
         }
         // 确定：第一个空位 j 记入 store[j]，置位 variable.index
-        private void button1_Click(object sender, EventArgs e)
+        protected virtual void button1_Click(object sender, EventArgs e)
         {
             int i, j;
             for (i = 0; i < 4; i++)

@@ -1,29 +1,16 @@
 using System;
-using System.Windows.Forms;
 
 namespace DC70MR
 {
-    // 修改站点：主界面填入选中站 store[serlect] 的型号、站号、站名、密码
-    public partial class change_page : Form
+    // 修改站点：与添加站点同一界面，主界面填入选中站 store[serlect] 的型号、站号、站名、密码
+    public class change_page : add_page
     {
-        private homepage homepage;
-
-        public change_page(homepage homepage)
+        public change_page(homepage homepage) : base(homepage)
         {
-            InitializeComponent();
-            this.homepage = homepage;
             Text = homepage.GetString("ChangeStation");
-            label1.Text = homepage.GetString("Model");
-            label2.Text = homepage.GetString("Address");
-            label3.Text = homepage.GetString("StationName");
-            label4.Text = homepage.GetString("Password");
-            button1.Text = homepage.GetString("OK");
-            button2.Text = homepage.GetString("Cancel");
-            comboBox1.Items.AddRange(homepage.str_formclass);
-            for (int i = 1; i < 248; i++) comboBox2.Items.Add(i.ToString());
         }
         // 确定：更新 store[serlect]，按新型号重开站点窗口，重新连接
-        private void button1_Click(object sender, EventArgs e)
+        protected override void button1_Click(object sender, EventArgs e)
         {
             int j = variable.serlect;
             if (homepage.store[j].form_class == 1) variable.childA[j].Close();
@@ -33,17 +20,9 @@ namespace DC70MR
             homepage.store[j].addr_com = comboBox2.SelectedIndex + 1;
             homepage.store[j].station_name = textBox1.Text;
             homepage.store[j].password = textBox2.Text;
-            add_page.load_station(homepage, j);
+            load_station(homepage, j);
             variable.serlect = j;
             Close();
-        }
-        private void button2_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-        private void change_page_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            homepage.groupBox1.Enabled = true;
         }
     }
 }
