@@ -410,6 +410,8 @@ namespace DC70MR
             IPEndPoint remoteEP = new IPEndPoint(state.ip, state.port);
             try
             {
+                // 对已连上的套接字，.NET 的 BeginConnect 抛异常（由下面换新套接字重连），Mono 却既不抛也不回调：照 .NET 抛出
+                if (state.workSocket.Connected) throw new SocketException(10056);
                 state.workSocket.BeginConnect(remoteEP,
                                     new AsyncCallback(ConnectCallback), state.workSocket);
             }
