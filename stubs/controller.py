@@ -117,6 +117,8 @@ class Update:
             with open(args.update_out, "wb") as f:
                 f.write(self.data[:self.size])
             return bytes([ACK])
+        if blk == 0 and not any(body):
+            return bytes([ACK])           # 空的 0 号包（结束包重发）：再确认
         if blk == 0 and self.state in ("idle", "data"):
             text = bytes(body[body.index(0) + 1:]).split(b" ")[0]
             self.size = int(text or b"0")

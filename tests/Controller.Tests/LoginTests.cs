@@ -25,17 +25,17 @@ namespace Controller.Tests
             return hp;
         }
 
-        // 点击后弹出的 MessageBox 会阻塞：由定时器读出其文字并关闭
-        static string Message(Button b)
+        // 点击后弹出的模态窗口会阻塞：由定时器读出 MessageBox 的文字（别的对话框取其类名）并关闭
+        internal static string Message(Button b)
         {
             string shown = null;
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
                 foreach (Form x in Application.OpenForms)
-                    if (x.GetType().Name == "MessageBoxForm")
+                    if (x.Modal)
                     {
-                        shown = (string)x.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x);
+                        shown = x.GetType().Name == "MessageBoxForm" ? (string)x.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x) : x.GetType().Name;
                         t.Stop();
                         x.Close();
                         break;

@@ -19,6 +19,7 @@ namespace Controller.Tests
         {
             typeof(homepage).GetMethod("button8_Click", Flags).Invoke(hp, new object[] { null, EventArgs.Empty });
             var page = (update_page)typeof(homepage).GetField("update_Page", Flags).GetValue(hp);
+            Assert.True(LinkTests.Wait(() => !hp.backgroundWorker.IsBusy));   // 用户选文件时，后台线程跑完最后一轮
             file.CopyTo((byte[])typeof(update_page).GetField("buffer", Flags).GetValue(page), 0);
             typeof(update_page).GetField("size", Flags).SetValue(page, (long)file.Length);
             typeof(update_page).GetMethod("button3_Click", Flags).Invoke(page, new object[] { null, EventArgs.Empty });
@@ -105,8 +106,30 @@ namespace Controller.Tests
             device.Stop();
         }
 
+        // 没有载入文件、所选链路没有打开：开始按钮不发送，提示未载入文件或打开通讯设置
+        [Fact]
+        public void Start_WithoutFileOrLink_SendsNothing()
+        {
+            using (var hp = LinkTests.Open())
+            {
+                login.Uart_choose = login.Network_choose = false;
+                login.Usb_choose = login.USB_Open = true;
+                typeof(homepage).GetMethod("button8_Click", Flags).Invoke(hp, new object[] { null, EventArgs.Empty });
+                var page = (update_page)typeof(homepage).GetField("update_Page", Flags).GetValue(hp);
+                var start = (Button)page.Controls.Find("button3", true)[0];
+                Assert.Equal(homepage.GetString("FileNotLoaded"), LoginTests.Message(start));
+                Assert.Equal(0, page.update_event);
+                login.USB_Open = false;
+                Assert.Equal("com", LoginTests.Message(start));
+                Assert.Equal(0, page.update_event);
+                page.timer_updata_uart.Enabled = false;
+                LinkTests.Release(hp);
+            }
+        }
+
         // 一次完整的升级，经程序自己的串口或 USB 收发代码到控制器替身，替身收到的正是文件的字节
         [Theory]
+        [InlineData("uart")]
         [InlineData("usb")]
         public void Update_SendsTheWholeFileToTheController(string link)
         {
@@ -124,9 +147,11 @@ namespace Controller.Tests
                     LinkTests.Choose(hp, link, "/dev/ttyUSB5", tcp);
                     Assert.True(LinkTests.Wait(() => login.Uart_Open || login.USB_Open));
                     var page = StartUpdate(hp, file);
-                                        Assert.True(LinkTests.Wait(() => File.Exists(run + "/update.bin")));
+                    Assert.True(LinkTests.Wait(() => File.Exists(run + "/update.bin")));
                     Assert.Equal(file, File.ReadAllBytes(run + "/update.bin"));
+                    Assert.True(LinkTests.Wait(() => page.pictureBox2.Visible));   // 结束包已发：成功图片、进度条满
                     Assert.Equal(3, page.progressBar1.Maximum);
+                    Assert.Equal(3, page.progressBar1.Value);
                     page.timer_updata_uart.Enabled = false;
                     LinkTests.Release(hp);
                 }
