@@ -28,31 +28,17 @@ namespace DC70MR
         // 按 store[j] 打开站点窗口，与 load_button 相同
         public static void load_station(homepage homepage, int j)
         {
-            switch (homepage.store[j].form_class)
-            {
-                case 1:
-                    variable.childA[j] = new load_pageA(homepage);
-                    variable.childA[j].MdiParent = homepage;
-                    variable.childA[j].StartPosition = FormStartPosition.Manual;
-                    variable.childA[j].Location = new Point(homepage.store[j].left, 65);
-                    variable.childA[j].tag = j;
-                    variable.childA[j].label2.Text = homepage.store[j].addr_com.ToString();
-                    variable.childA[j].label1.Text = homepage.str_formclass[homepage.store[j].form_class - 1];
-                    variable.childA[j].label3.Text = homepage.store[j].station_name;
-                    variable.childA[j].Show();
-                    break;
-                case 2:
-                    variable.childB[j] = new load_pageB(homepage);
-                    variable.childB[j].MdiParent = homepage;
-                    variable.childB[j].StartPosition = FormStartPosition.Manual;
-                    variable.childB[j].Location = new Point(homepage.store[j].left, 65);
-                    variable.childB[j].tag = j;
-                    variable.childB[j].label2.Text = homepage.store[j].addr_com.ToString();
-                    variable.childB[j].label1.Text = homepage.str_formclass[homepage.store[j].form_class - 1];
-                    variable.childB[j].label3.Text = homepage.store[j].station_name;
-                    variable.childB[j].Show();
-                    break;
-            }
+            // form_class 1 为 DC70MR（childA），2 为 DC72MR（childB，load_pageA 的子类）
+            load_pageA page = homepage.store[j].form_class == 1 ? (variable.childA[j] = new load_pageA(homepage))
+                                                               : (variable.childB[j] = new load_pageB(homepage));
+            page.MdiParent = homepage;
+            page.StartPosition = FormStartPosition.Manual;
+            page.Location = new Point(homepage.store[j].left, 65);
+            page.tag = j;
+            page.label2.Text = homepage.store[j].addr_com.ToString();
+            page.label1.Text = homepage.str_formclass[homepage.store[j].form_class - 1];
+            page.label3.Text = homepage.store[j].station_name;
+            page.Show();
         }
         // 确定：第一个空位 j 记入 store[j]，置位 variable.index
         protected virtual void button1_Click(object sender, EventArgs e)
