@@ -75,7 +75,8 @@ namespace DC70MR
             {
                 d.Close();
                 device = null;
-                DeviceRemoved?.Invoke(this, EventArgs.Empty);
+                if ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0)   // 程序退出时读线程被中止，设备并没有拔出
+                    DeviceRemoved?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -21,6 +21,7 @@ namespace ATS330
         public changepassword()
         {
             InitializeComponent();
+            FormClosed += delegate { Dispose(); };   // 用 ShowDialog 打开，关上即释放（ShowDialog 不释放窗口）
         }
 
         private void changepassword_Load(object sender, EventArgs e)

@@ -16,6 +16,7 @@ namespace DC70MR
             label1.Text = homepage.Text;
             label2.Text = homepage.GetString("Version") + Assembly.GetExecutingAssembly().GetName().Version;
             button1.Text = homepage.GetString("OK");
+            FormClosed += delegate { Dispose(); };   // 用 ShowDialog 打开，关上即释放（ShowDialog 不释放窗口）
         }
     }
 }

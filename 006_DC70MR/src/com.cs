@@ -15,6 +15,7 @@ namespace DC70MR
         {
             InitializeComponent();
             this.homepage = homepage;
+            FormClosed += delegate { Dispose(); };   // 用 ShowDialog 打开，关上即释放（ShowDialog 不释放窗口）
         }
 
         private void com_Load(object sender, EventArgs e)

@@ -25,21 +25,25 @@ namespace Controller.Tests
             return hp;
         }
 
-        // 点击后弹出的模态窗口会阻塞：由定时器读出 MessageBox 的文字（别的对话框取其类名）并关闭
-        internal static string Message(Button b)
+        // 点击后弹出的模态窗口会阻塞：由定时器读出 MessageBox 的文字（别的对话框取其类名），在其中做 inside（可再弹出窗口），再关闭
+        internal static string Message(Button b, Action<Form> inside = null)
         {
             string shown = null;
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                foreach (Form x in Application.OpenForms)
-                    if (x.Modal)
-                    {
-                        shown = x.GetType().Name == "MessageBoxForm" ? (string)x.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x) : x.GetType().Name;
-                        t.Stop();
-                        x.Close();
-                        break;
-                    }
+                Form x = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);   // 最后打开的模态窗口
+                if (x == null) return;
+                shown = shown ?? (x.GetType().Name == "MessageBoxForm" ? (string)x.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x) : x.GetType().Name);
+                t.Stop();
+                if (inside == null)
+                    x.Close();
+                else
+                {
+                    inside(x);
+                    inside = null;
+                    t.Start();   // 下一拍再关
+                }
             };
             t.Start();
             b.PerformClick();

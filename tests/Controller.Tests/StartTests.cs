@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Controller.Tests
@@ -38,6 +40,56 @@ namespace Controller.Tests
             {
                 Thread.CurrentThread.CurrentUICulture = old;
             }
+        }
+    
+
+        static Button Find(Form f, string name) => (Button)f.Controls.Find(name, true)[0];
+
+        // 程序里的模态对话框（修改密码、com、关于）经各自的调用者打开，在其中弹出消息框，再关上：关上即释放，
+        // 否则回收器在终结线程上释放它们，对已终结的字体重新布局而使程序崩溃；之后程序照常运行，退出确定后结束
+        [Fact]
+        public void Dialogs_DisposedWhenClosed_ProgramRunsOnAfterCollection()
+        {
+            File.WriteAllLines(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.con", new[] { "1=zenlaza", "2=1", "3=", "4=" });
+            homepage.stop_backwork = true;
+            login.Uart_choose = false;
+            var dialogs = new List<Form>();
+            Exception fault = null;
+            var hp = new homepage();
+            hp.Shown += delegate
+            {
+                try
+                {
+                    var lg = hp.MdiChildren.OfType<login>().Single();
+                    Assert.Equal("changepassword", LoginTests.Message(Find(lg, "button2"), cp =>
+                    {
+                        dialogs.Add(cp);
+                        Assert.Equal("The password must not be empty!", LoginTests.Message(Find(cp, "button1")));
+                    }));
+                    Find(lg, "com").PerformClick();
+                    Assert.Equal("com", LoginTests.Message(Find(hp, "com_button"), c =>
+                    {
+                        dialogs.Add(c);
+                        ((RadioButton)c.Controls.Find("radioButton3", true)[0]).Checked = true;
+                        c.Controls.Find("textBox1", true)[0].Text = "x";
+                        Assert.Equal("Invalid IP address or port!", LoginTests.Message(Find(c, "button1")));
+                    }));
+                    Assert.Equal("about_page", LoginTests.Message(Find(hp, "button9"), dialogs.Add));
+                    Assert.All(dialogs, d => Assert.True(d.IsDisposed));
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    Assert.Equal("about_page", LoginTests.Message(Find(hp, "button9")));
+                }
+                catch (Exception x)
+                {
+                    fault = x;
+                    hp.groupBox1.Visible = true;
+                }
+                LoginTests.Message(Find(hp, "exit_button"), box => box.DialogResult = DialogResult.OK);   // 退出，确定
+            };
+            Application.Run(hp);
+            Assert.Null(fault);
+            Assert.True(hp.IsDisposed);
         }
     }
 }
