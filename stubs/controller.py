@@ -5,7 +5,7 @@
 #   logo（0x80 写 0xF000）、固件升级握手（SOH/EOT 包，应答 0x06 ACK、0x15 NAK、'C' 0x43）。
 # 三条链路：串口（--tty，socat 伪终端对的另一端，CRC-16 同 Module_crc_16），
 #           USB HID 回环（--hid-port，每个报告前加 4 字节长度，报告内容同串口帧），
-#           网口（--tcp-port，Modbus TCP 头，无 CRC）。
+#           网口（--tcp-port，Modbus TCP 头，无 CRC；升级包不带头）。
 # 只用 Python 3 标准库。由 start-controller.sh 启动。
 import argparse
 import datetime
@@ -230,7 +230,7 @@ def serve_hid(conn):
 
 
 def serve_tcp(conn):
-    """网口：Modbus TCP 头（事务号、协议号、长度）+ 地址 + 功能码 ...，无 CRC。"""
+    """网口：Modbus TCP 头（事务号、协议号、长度）+ 地址 + 功能码 ...，无 CRC；升级包原样（同串口）。"""
     buf, head = b"", bytes(4)
     while True:
         part = conn.recv(65536)
@@ -246,6 +246,14 @@ def serve_tcp(conn):
                 pdu = bytes([0, 0x80]) + struct.pack(">I", logo.raw // 256)
                 if logo.raw >= LOGO_SIZE:
                     logo.raw = -1
+            elif buf[0] in (SOH, EOT):            # 升级包（无 Modbus TCP 头，头两字节总是 0、1）：SOH 133 字节、EOT 1 字节
+                n = 1 if buf[0] == EOT else 133
+                if len(buf) < n:
+                    break
+                # 握手同串口和 USB；应答像 USB 报告一样补零到定长（程序从重用的接收缓冲区读第 0、1 字节）
+                conn.sendall(update.packet(buf[:n]).ljust(HID_REPORT, b"\0"))
+                buf = buf[n:]
+                continue
             else:
                 if len(buf) < 6 or len(buf) < 6 + (buf[4] << 8 | buf[5]):
                     break

@@ -242,8 +242,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 131);
                     SendPack[131] = (byte)(crc >> 8);
                     SendPack[132] = (byte)(crc & 0xff);
-                    report rebuild = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild);
+                    homepage.Send(homepage.state.workSocket, SendPack, 133);
 
                     // Block count rounds up. For example, 3000 bytes gives 3000 / 128 = 23, plus 1
                     // for the 56-byte remainder, which makes 24.
@@ -276,8 +275,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 131); //计算crc，并将crc放在131，132
                     SendPack[131] = (byte)(crc >> 8);
                     SendPack[132] = (byte)(crc & 0xff);
-                    report rebuild2 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild2);
+                    homepage.Send(homepage.state.workSocket, SendPack, 133);
 
                     break;
                 case 3: //数据包
@@ -292,13 +290,11 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 131);
                     SendPack[131] = (byte)(crc >> 8);
                     SendPack[132] = (byte)(crc & 0xff);
-                    report rebuild3 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild3);
+                    homepage.Send(homepage.state.workSocket, SendPack, 133);
                     break;
                 case 4: //EOT
                     SendPack[0] = EOT;
-                    report rebuild4 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild4);
+                    homepage.Send(homepage.state.workSocket, SendPack, 1);
                     break;
                 case 5: //结束包
                     SendPack[0] = SOH;
@@ -311,8 +307,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 131); //计算crc，并将crc放在131，132
                     SendPack[131] = (byte)(crc >> 8);
                     SendPack[132] = (byte)(crc & 0xff);
-                    report rebuild5 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild5);
+                    homepage.Send(homepage.state.workSocket, SendPack, 133);
                     progressBar1.Value = bag;
                     pictureBox2.Visible = true;
                     timer_succe.Enabled = true;

@@ -546,7 +546,7 @@ namespace DC70MR
                                 }
                             }
                         }
-                        update_Page.Send_Pag_usb();
+                        update_Page.Send_Pag_network();
                         return;
                     }
                     #endregion
@@ -797,7 +797,7 @@ namespace DC70MR
                 Console.WriteLine(e.ToString());
             }
         }
-        private static void Send(Socket client, byte[] data,int length)
+        public static void Send(Socket client, byte[] data,int length)
         {
             byte[] data1 = new byte[length];
             data1 = data;

@@ -127,10 +127,11 @@ namespace Controller.Tests
             }
         }
 
-        // 一次完整的升级，经程序自己的串口或 USB 收发代码到控制器替身，替身收到的正是文件的字节
+        // 一次完整的升级，经程序自己的串口、USB 或网口收发代码到控制器替身，替身收到的正是文件的字节
         [Theory]
         [InlineData("uart")]
         [InlineData("usb")]
+        [InlineData("net")]
         public void Update_SendsTheWholeFileToTheController(string link)
         {
             string run = "/tmp/updatetests-" + link;
@@ -145,13 +146,14 @@ namespace Controller.Tests
                 using (var hp = LinkTests.Open())
                 {
                     LinkTests.Choose(hp, link, "/dev/ttyUSB5", tcp);
-                    Assert.True(LinkTests.Wait(() => login.Uart_Open || login.USB_Open));
+                    Assert.True(LinkTests.Wait(() => login.Uart_Open || login.USB_Open || login.Network_Open));
                     var page = StartUpdate(hp, file);
                     Assert.True(LinkTests.Wait(() => File.Exists(run + "/update.bin")));
                     Assert.Equal(file, File.ReadAllBytes(run + "/update.bin"));
                     Assert.True(LinkTests.Wait(() => page.pictureBox2.Visible));   // 结束包已发：成功图片、进度条满
-                    Assert.Equal(3, page.progressBar1.Maximum);
-                    Assert.Equal(3, page.progressBar1.Value);
+                    int bag = link == "net" ? 20 : 3;                                // 网口每包 128 字节，串口和 USB 1024 字节
+                    Assert.Equal(bag, page.progressBar1.Maximum);
+                    Assert.Equal(bag, page.progressBar1.Value);
                     page.timer_updata_uart.Enabled = false;
                     LinkTests.Release(hp);
                 }
