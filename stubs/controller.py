@@ -114,8 +114,9 @@ class Update:
         blk = pkt[1]
         if self.state == "end" and blk == 0:
             self.state = "idle"
-            with open(args.update_out, "wb") as f:
+            with open(args.update_out + ".part", "wb") as f:     # 写完再改名：文件一出现就是完整的
                 f.write(self.data[:self.size])
+            os.replace(args.update_out + ".part", args.update_out)
             return bytes([ACK])
         if blk == 0 and not any(body):
             return bytes([ACK])           # 空的 0 号包（结束包重发）：再确认
