@@ -41,7 +41,6 @@ namespace Controller.Tests
                 Thread.CurrentThread.CurrentUICulture = old;
             }
         }
-    
 
         static Button Find(Form f, string name) => (Button)f.Controls.Find(name, true)[0];
 
