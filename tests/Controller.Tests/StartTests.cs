@@ -50,13 +50,12 @@ namespace Controller.Tests
         public void Dialogs_DisposedWhenClosed_ProgramRunsOnAfterCollection()
         {
             File.WriteAllLines(AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "config.con", new[] { "1=zenlaza", "2=1", "3=", "4=" });
-            homepage.stop_backwork = true;
-            login.Uart_choose = false;
             var dialogs = new List<Form>();
             Exception fault = null;
             var hp = new homepage();
             hp.Shown += delegate
             {
+                login.Uart_choose = false;   // 登录窗口默认选串口；不开本机的串口
                 try
                 {
                     var lg = hp.MdiChildren.OfType<login>().Single();
