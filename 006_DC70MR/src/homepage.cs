@@ -510,7 +510,7 @@ namespace DC70MR
                                     update_Page.update_event = 2;
                                     update_Page.resend = false;
                                     update_Page.g_usb++;
-                                    update_Page.progressBar1.Value = update_Page.g_usb;
+                                    this.Invoke((MethodInvoker)delegate { update_Page.progressBar1.Value = update_Page.g_usb; });
                                     para.error_cnt = 0;
                                 }
                                 else
@@ -546,7 +546,8 @@ namespace DC70MR
                                 }
                             }
                         }
-                        update_Page.Send_Pag_network();
+                        // 进度条、升级界面的定时器和标签只在界面线程上改（像 USB 的 usb_DataReceived），不在套接字回调线程上
+                        this.Invoke(new MethodInvoker(update_Page.Send_Pag_network));
                         return;
                     }
                     #endregion

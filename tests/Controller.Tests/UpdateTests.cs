@@ -145,8 +145,10 @@ namespace Controller.Tests
                 new Random(3).NextBytes(file);
                 using (var hp = LinkTests.Open())
                 {
+                    homepage.para.form_class = 1;       // 替身的识别块是 DC70MR
+                    homepage.para.conect = false;
                     LinkTests.Choose(hp, link, "/dev/ttyUSB5", tcp);
-                    Assert.True(LinkTests.Wait(() => login.Uart_Open || login.USB_Open || login.Network_Open));
+                    Assert.True(LinkTests.Wait(() => homepage.para.conect));   // 主界面连上控制器（网口的接收已挂上）后，用户才按升级
                     var page = StartUpdate(hp, file);
                     Assert.True(LinkTests.Wait(() => File.Exists(run + "/update.bin")));
                     Assert.Equal(file, File.ReadAllBytes(run + "/update.bin"));
