@@ -156,6 +156,7 @@ namespace Controller.Tests
                     int bag = link == "net" ? 20 : 3;                                // 网口每包 128 字节，串口和 USB 1024 字节
                     Assert.Equal(bag, page.progressBar1.Maximum);
                     Assert.Equal(bag, page.progressBar1.Value);
+                    Assert.True(LinkTests.Wait(() => !page.pictureBox2.Visible));   // 成功定时器在界面线程上走过，图片又隐藏
                     page.timer_updata_uart.Enabled = false;
                     LinkTests.Release(hp);
                 }
