@@ -21,7 +21,6 @@ namespace ATS330
         public changepassword()
         {
             InitializeComponent();
-            FormClosed += delegate { Dispose(); };   // 用 ShowDialog 打开，关上即释放（ShowDialog 不释放窗口）
         }
 
         private void changepassword_Load(object sender, EventArgs e)
@@ -42,7 +41,7 @@ namespace ATS330
         //确认修改：旧密码与登录时的校验相同，新密码写入 config.con 第3行(工程师)或第4行(操作员)
         private void button1_Click(object sender, EventArgs e)
         {
-            if (comboBox1.SelectedIndex == 0 && textBox1.Text != homepage.PWA && textBox1.Text != "98066"
+            if (comboBox1.SelectedIndex == 0 && textBox1.Text != homepage.PWA && textBox1.Text != homepage.PWC
                 || comboBox1.SelectedIndex == 1 && textBox1.Text != homepage.PWB)
             {
                 MessageBox.Show(homepage.GetString("PasswordError"));

@@ -63,7 +63,7 @@ namespace ATS330
                 {
                     comboBox2.Items.Add(strName);
                 }
-                comboBox2.SelectedIndex = 0;
+                if (comboBox2.SelectedIndex < 0) comboBox2.SelectedIndex = 0;   //保留用户已选的串口
             }
         }
         private void login_Load(object sender, EventArgs e)
@@ -141,7 +141,7 @@ namespace ATS330
                 {
                     homepage.admin_en = 1;
                 }
-                else if(textBox1.Text==("98066"))
+                else if(textBox1.Text==(homepage.PWC))
                 {
                     homepage.admin_en = 2;
                 }
@@ -222,7 +222,7 @@ namespace ATS330
 
         private void button2_Click(object sender, EventArgs e)
         {
-            changepassword cp = new changepassword();
+            using (changepassword cp = new changepassword())
             if(cp.ShowDialog()==DialogResult.OK)
             {
                 comboBox1.SelectedIndex = 0;

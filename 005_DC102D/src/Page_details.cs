@@ -179,14 +179,13 @@ namespace DC102D
                         run_time <<= 16;
                         run_time += homepage.store[tag_details].Rx_history[faut_index, j++];
                         set_stringgrid_data(dataGridView2, 28, k, run_time, 1);		//运行时间s
-                        // The guard tests index 29 but the value comes from index 30. Grid columns
-                        // and history indexes are offset by one from here on.
-                        if (homepage.store[tag_details].Rx_history[faut_index, 29] != 20000)
+                        // Grid columns and history indexes are offset by one from here on.
+                        if (homepage.store[tag_details].Rx_history[faut_index, 30] != 20000)
                             set_stringgrid_data(dataGridView2, 29, k, homepage.store[tag_details].Rx_history[faut_index, 30], 0);  //DO状态
                         else
                             set_stringgrid_str(dataGridView2, 29, k, "- - -");
-                        // Same offset: this tests index 30 and shows index 31.
-                        if (homepage.store[tag_details].Rx_history[faut_index, 30] != 20000)
+                        // Same offset: index 31 shows in column 30.
+                        if (homepage.store[tag_details].Rx_history[faut_index, 31] != 20000)
                             set_stringgrid_data(dataGridView2, 30, k, homepage.store[tag_details].Rx_history[faut_index, 31], 0);	//现场总线接点状态
                         else
                             set_stringgrid_str(dataGridView2, 30, k, "- - -");
@@ -276,9 +275,7 @@ namespace DC102D
                 }
                 else if ((homepage.store[tag_details].Rx_status[68] > 0) || (homepage.store[tag_details].Rx_status[69] > 0) || (homepage.store[tag_details].Rx_status[70] > 0) || (homepage.store[tag_details].Rx_status[71] > 0))
                 {
-                    // This guard tests station_state, not power_state_S2, so the image may be set
-                    // again on every tick while this branch holds.
-                    if (station_state != 2)
+                    if (power_state_S2 != 2)
                     {
                         homepage.Setbitmap(pictureBox3, imageList_fadian, 2);
                         power_state_S2 = 2;

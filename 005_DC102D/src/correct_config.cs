@@ -91,10 +91,9 @@ namespace DC102D
                 }
                 else if (homepage.para.index == 6)
                 {
-                    homepage.DsData(label85, homepage.para.Rx_data[homepage.para.index, 0], 0, "");
                     // Block 6 packs each 32-bit value as two 16-bit words, high word first. For
-                    // example, words 2 = 0x0001 and 3 = 0x86A0 give 65536 + 34464 = 100000. Word 1
-                    // is not shown.
+                    // example, words 2 = 0x0001 and 3 = 0x86A0 give 65536 + 34464 = 100000.
+                    homepage.DsData(label85, (homepage.para.Rx_data[homepage.para.index, 0] << 16) + homepage.para.Rx_data[homepage.para.index, 1], 1, "");
                     homepage.DsData(label86, (homepage.para.Rx_data[homepage.para.index, 2] << 16) + homepage.para.Rx_data[homepage.para.index, 3], 1, "");
                     homepage.DsData(label87, (homepage.para.Rx_data[homepage.para.index, 4] << 16) + homepage.para.Rx_data[homepage.para.index, 5], 1, "");
                     homepage.DsData(label88, (homepage.para.Rx_data[homepage.para.index, 6] << 16) + homepage.para.Rx_data[homepage.para.index, 7], 1, "");
@@ -706,7 +705,7 @@ namespace DC102D
 
                 path1 = openFileDialog.FileName.Trim();
                 path1 = path1.Replace("\\", "/");
-                config.load_table(path1, 0);
+                config.load_table(path1, 1);
 
                 if (homepage.para.error_config == true)
                 {
@@ -715,8 +714,7 @@ namespace DC102D
                 else
                 {
                     string str;
-                    // This loads into the same load_table slot as button12 but checks my_table[1],
-                    // and the file name is shown in label115.
+                    // 第二张表：载入 my_table[1]（button15 发送它），文件名显示在 label115
                     str = config.my_table[1].modu_name;
                     if (str != "DC102D")
                     {

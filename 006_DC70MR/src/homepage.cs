@@ -24,6 +24,7 @@ namespace DC70MR
         public static string lang;
         public static string PWA;
         public static string PWB;
+        public static string PWC;
         public static int cnt1ms;
         public bool received_usb;
         public bool received_uart;
@@ -234,6 +235,8 @@ namespace DC70MR
 
             PWA = StrList[2].Substring(StrList[2].LastIndexOf('=') + 1);
             PWB = StrList[3].Substring(StrList[3].LastIndexOf('=') + 1); // 获得配置文件中的解锁密码
+            PWC = StrList.GetValue("5"); // 校正用的厂家密码：配置文件第5行，没有时为 98066
+            if (PWC == "") PWC = "98066";
             #endregion
             #region 启动解码线程
             cnt1ms = 500;

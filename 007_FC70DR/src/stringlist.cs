@@ -97,7 +97,8 @@ namespace FC70DR
         public void SaveToFile(String FileName)
         {
             // The cast to string[] holds because only strings are ever stored in Lines.
-            File.WriteAllLines(FileName, (string[])Lines.ToArray(typeof(string)));
+            // 与 LoadFromFile 相同，用 GB2312 保存
+            File.WriteAllLines(FileName, (string[])Lines.ToArray(typeof(string)), Encoding.GetEncoding("GB2312"));
         }
         //从文件读取
         public Boolean LoadFromFile(String FileName)

@@ -201,7 +201,8 @@ namespace MC40CR
         }
         public void SaveToFile(String FileName)
         {
-            System.IO.File.WriteAllLines(FileName, (string[])Lines.ToArray(typeof(string)));
+            // 与 LoadFromFile 相同，用 GB2312 保存
+            System.IO.File.WriteAllLines(FileName, (string[])Lines.ToArray(typeof(string)), Encoding.GetEncoding("GB2312"));
         }
         /// <summary>
         /// Lines are decoded as GB2312. The current contents are replaced only when the file

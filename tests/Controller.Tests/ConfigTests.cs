@@ -26,7 +26,7 @@ namespace Controller.Tests
         }
 
         // 模态对话框出现时代用户作答：文件对话框填入 file 按打开，消息框记下文字后关闭；取回文字时停下
-        static Func<string> Answer(string file, Timer t)
+        internal static Func<string> Answer(string file, Timer t)
         {
             string shown = null;
             t.Tick += (s, e) =>

@@ -95,6 +95,46 @@ namespace Controller.Tests
             }
         }
 
+        // 块6 的 11 个值（高字在前）读出后显示在编辑框，button7 原样写回
+        [Fact]
+        public void Block6_WritesBackTheValuesItRead()
+        {
+            ushort[] words = { 0, 50, 1, 0x86A0, 0, 2, 0, 3, 0, 4, 0, 5, 0, 6, 0, 7, 0, 8, 0, 9, 0, 10 };
+            using (var f = Open(false, 0))
+            {
+                for (int i = 0; i < words.Length; i++) homepage.para.Rx_data[6, i] = words[i];
+                homepage.para.index = 6;
+                homepage.para.flag_rd_finish = true;
+                Tick(f);
+                Assert.Equal("5.0", Find<Label>(f, "label85").Text);
+                Find<Button>(f, "button7").PerformClick();
+                for (int i = 0; i < words.Length; i++) Assert.Equal(words[i], homepage.para.Tx_data[6, i]);
+            }
+        }
+
+        // 第二张参数表（button14）载入 my_table[1]，第一张表不动
+        [Fact]
+        public void SecondTable_LoadsIntoItsOwnSlot()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "DC102D.xlsx");
+            using (var p = new OfficeOpenXml.ExcelPackage())
+            {
+                p.Workbook.Worksheets.Add("page1").Cells[1, 1].Value = "DC102D";
+                p.SaveAs(new FileInfo(file));
+            }
+            using (new homepage())   // 主窗口开出 my_table 的页和格
+            using (var f = Open(false, 0))
+            {
+                config.my_table[0].modu_name = "DC70MR";
+                var shown = ConfigTests.Answer(file, new Timer { Interval = 100 });
+                Find<Button>(f, "button14").PerformClick();
+                Assert.Null(shown());
+                Assert.Equal("DC102D", config.my_table[1].modu_name);
+                Assert.Equal("DC70MR", config.my_table[0].modu_name);
+                Assert.Equal("DC102D.xlsx", Find<Label>(f, "label115").Text);
+            }
+        }
+
         static string Here([CallerFilePath] string file = null) => Path.GetDirectoryName(file);
 
         static bool Wait(Func<bool> done)

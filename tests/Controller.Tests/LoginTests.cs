@@ -15,10 +15,10 @@ namespace Controller.Tests
 
         static T Find<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
-        // 主窗口按给定的两个密码启动，登录窗口不开串口
-        static homepage Start(string engineer, string op)
+        // 主窗口按给定的两个密码（及其后的配置行）启动，登录窗口不开串口
+        static homepage Start(string engineer, string op, params string[] more)
         {
-            File.WriteAllLines(Con, new[] { "1=zenlaza", "2=1", "3=" + engineer, "4=" + op });
+            File.WriteAllLines(Con, new[] { "1=zenlaza", "2=1", "3=" + engineer, "4=" + op }.Concat(more));
             var hp = new homepage();
             hp.Show();
             login.Uart_choose = false;
@@ -75,6 +75,32 @@ namespace Controller.Tests
                 Assert.Equal(1, homepage.admin_en);
                 Assert.True(hp.groupBox1.Visible);
                 Assert.Empty(hp.MdiChildren.OfType<login>());
+            }
+            // 校正用的厂家密码取自配置文件第5行
+            using (var hp = Start("", "op", "5=factory"))
+            {
+                homepage.admin_en = 0;
+                LogIn(hp, 0, "98066");
+                var ok = Find<Button>(hp.MdiChildren.OfType<login>().Single(), "com");
+                Assert.Equal("Wrong password!", Message(ok));
+                LogIn(hp, 0, "factory");
+                ok.PerformClick();
+                Assert.Equal(2, homepage.admin_en);
+            }
+        }
+
+        [Fact]
+        public void Login_ReactivatedWindowKeepsTheChosenPort()
+        {
+            using (var hp = Start("", "op"))
+            {
+                var lg = hp.MdiChildren.OfType<login>().Single();
+                var ports = Find<ComboBox>(lg, "comboBox2");
+                ports.Items.Insert(0, "/dev/ttyX");   // 用户选的不是第一个串口
+                ports.SelectedIndex = ports.Items.Count - 1;
+                var chosen = ports.Text;
+                typeof(login).GetMethod("login_Activated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lg, new object[] { lg, EventArgs.Empty });
+                Assert.Equal(chosen, ports.Text);
             }
         }
 
