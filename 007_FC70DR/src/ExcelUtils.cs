@@ -28,8 +28,7 @@ namespace FC70DR
             {
                 List<List<object>> rows = new List<List<object>>();
 
-                // An empty sheet has no Dimension, so this throws NullReferenceException and the
-                // catch rethrows it unchanged.
+                if (sheet.Dimension == null) return rows; // 空表没有 Dimension，返回空列表
                 for (int i = 1; i <= sheet.Dimension.End.Row; i++)
                 {
                     List<object> thisRow = new List<object>();
@@ -58,6 +57,7 @@ namespace FC70DR
             {
                 List<List<object>> columns = new List<List<object>>();
 
+                if (sheet.Dimension == null) return columns; // 空表没有 Dimension，返回空列表
                 for (int i = 1; i <= sheet.Dimension.End.Column; i++)
                 {
                     List<object> thisColumn = new List<object>();
@@ -82,15 +82,17 @@ namespace FC70DR
         public static OfficeOpenXml.ExcelWorksheet GetWorksheetFromFile(string path, int sheetIndex)
         {
             // FileMode.Open throws if path does not exist, and nothing here catches it.
-            FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read);
+            // 出错时也关闭文件；package 不释放，返回的 sheet 属于它
+            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                ExcelPackage package = new ExcelPackage(stream);
 
-            ExcelPackage package = new ExcelPackage(stream);
+                ExcelWorksheet sheet = package.Workbook.Worksheets[sheetIndex];
 
-            ExcelWorksheet sheet = package.Workbook.Worksheets[sheetIndex];
+                stream.Close();
 
-            stream.Close();
-
-            return sheet;
+                return sheet;
+            }
         }
 
         /// <summary>
@@ -142,7 +144,8 @@ namespace FC70DR
                     // the quotes lets both forms pass.
                     if (sheetName.Contains("$") && sheetName.Replace("'", "").EndsWith("$"))
                     {
-                        // Cuts only the last character: "Sheet1$" becomes "Sheet1".
+                        // 去掉两边的引号和末尾的 "$"："'My Sheet$'" 得 "My Sheet"
+                        sheetName = sheetName.Trim('\'');
                         excelSheets[i] = sheetName.Substring(0, sheetName.Length - 1);
                     }
                     i++;
@@ -178,20 +181,22 @@ namespace FC70DR
         /// HDR=YES takes the first row of Sheet1 as column names; IMEX=1 reads mixed-type columns
         /// as text.
         /// </summary>
-        public static void Exceldata(string excelPath)
+        public static DataTable Exceldata(string excelPath)
         {
             DataTable dtexcel = new DataTable();
             string Strexcel = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Extended Properties='Excel 8.0;HDR=YES;IMEX=1';";
 
             string strConn = string.Format(Strexcel, excelPath);
-            OleDbConnection conn = new OleDbConnection(strConn);
-            conn.Open();
-            OleDbDataAdapter ada = new OleDbDataAdapter("select * from [Sheet1$]", strConn);      
-            dtexcel.TableName = "gbPatientInfo";
-            ada.Fill(dtexcel);
-            conn.Close();
+            using (OleDbConnection conn = new OleDbConnection(strConn))
+            using (OleDbDataAdapter ada = new OleDbDataAdapter("select * from [Sheet1$]", strConn))
+            {
+                conn.Open();
+                dtexcel.TableName = "gbPatientInfo";
+                ada.Fill(dtexcel);
+                conn.Close();
+            }
 
-
+            return dtexcel;
         }
     }
 }

@@ -69,6 +69,30 @@ namespace Controller.Tests
             }
         }
 
+        // 表里多一张空白工作表（Excel 新建时常带）：照样载入，空表成空页
+        [Fact]
+        public void LoadTable_WorkbookWithAnEmptySheet_Loads()
+        {
+            string path = Path.GetTempFileName();
+            using (var p = new OfficeOpenXml.ExcelPackage(new FileInfo(Sample)))
+            {
+                p.Workbook.Worksheets.Add("Sheet3");
+                p.SaveAs(new FileInfo(path));
+            }
+            using (var t = new Timer { Interval = 100 })
+            using (new homepage())
+            {
+                var shown = Answer(null, t);
+                homepage.para.error_config = false;
+                config.load_table(path, 0);
+                Assert.Null(shown());
+                Assert.False(homepage.para.error_config);
+                Assert.Equal(new[] { "基本参数", "报警参数", "Sheet3" }, config.my_table[0].page_name.Take(3));
+                Assert.Equal("250", config.my_table[0].my_pages[1].cells[2, 3]);
+            }
+            File.Delete(path);
+        }
+
         [Fact]
         public void LoadTable_MissingOrBrokenFile_SetsErrorConfig()
         {
