@@ -15,8 +15,7 @@ namespace ATS320
 
         /// <summary>
         /// Returns the used range as a list of rows. Indexes start at 1 because EPPlus cells are
-        /// 1-based, so outer index 0 holds spreadsheet row 1. A sheet with no cells has a null
-        /// Dimension, and reading End then throws.
+        /// 1-based, so outer index 0 holds spreadsheet row 1.
         /// </summary>
         public static List<List<object>> GetWorksheetRows(ExcelWorksheet sheet)
         {
@@ -24,6 +23,7 @@ namespace ATS320
             {
                 var sheetData = new List<List<object>>();
 
+                if (sheet.Dimension == null) return sheetData; // 空表没有 Dimension，返回空列表
                 for (var row = 1; row <= sheet.Dimension.End.Row; row++)
                 {
                     var dataRow = new List<object>();
@@ -57,6 +57,7 @@ namespace ATS320
             {
                 var sheetData = new List<List<object>>();
 
+                if (sheet.Dimension == null) return sheetData; // 空表没有 Dimension，返回空列表
                 for (var col = 1; col <= sheet.Dimension.End.Column; col++)
                 {
                     var dataRow = new List<object>();
@@ -84,15 +85,17 @@ namespace ATS320
         /// </summary>
         public static ExcelWorksheet GetWorksheetFromFile(string path, int sheetIndex)
         {
-            System.IO.FileStream fileStream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            // 出错时也关闭文件
+            using (System.IO.FileStream fileStream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+            {
+                var package = new ExcelPackage(fileStream);
+                var sheet = package.Workbook.Worksheets[sheetIndex];
+                // Closing the stream right after the package is built frees the file for other
+                // readers.
+                fileStream.Close();
 
-            var package = new ExcelPackage(fileStream);
-            var sheet = package.Workbook.Worksheets[sheetIndex];
-            // Closing the stream right after the package is built frees the file for other
-            // readers.
-            fileStream.Close();
-
-            return sheet;
+                return sheet;
+            }
         }
         #region   根据Excel文件使用OleDb获取所有工作表的Sheet名称 及 每个Sheet的内容
         /// <summary>
@@ -138,14 +141,13 @@ namespace ATS320
                 foreach (DataRow row in dt.Rows)
                 {
                     // Sheet names end in "$" and may be wrapped in single quotes when they contain
-                    // spaces, so quotes are ignored for the suffix test. Only the final character
-                    // is removed, so a quoted name keeps its quotes, for example "'My Sheet$'"
-                    // becomes "'My Sheet$".
+                    // spaces, so quotes are ignored for the suffix test.
                     string sheet = row["TABLE_NAME"].ToString();
                     // 过滤掉一些非sheet列
                     if (sheet.Contains("$") && sheet.Replace("'", "").EndsWith("$"))
                     {
-                        //获取excel中的sheet名
+                        //获取excel中的sheet名：去掉两边的引号和末尾的 "$"
+                        sheet = sheet.Trim('\'');
                         excelSheets[i] = sheet.Substring(0, sheet.Length - 1);
                     }
                     i++;
@@ -180,21 +182,23 @@ namespace ATS320
 
         /// <summary>
         /// Opens the fixed sheet "Sheet1" of an .xls file. With HDR=YES the first row becomes
-        /// column names, and with IMEX=1 mixed columns are read as text. The filled table stays
-        /// local and is not returned.
+        /// column names, and with IMEX=1 mixed columns are read as text. Returns the filled table.
         /// </summary>
-        public static void Exceldata(string excelPath)
+        public static System.Data.DataTable Exceldata(string excelPath)
         {
             System.Data.DataTable dataTable = new System.Data.DataTable();
             string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Extended Properties='Excel 8.0;HDR=YES;IMEX=1';";
             strCon = string.Format(strCon, excelPath);
-            OleDbConnection conn = new OleDbConnection(strCon);
-            conn.Open();
-            OleDbDataAdapter da = new OleDbDataAdapter("select * from [Sheet1$]", strCon);
-            //填充DataTable
-            dataTable.TableName = "gbPatientInfo";
-            da.Fill(dataTable);
-            conn.Close();
+            using (OleDbConnection conn = new OleDbConnection(strCon))
+            using (OleDbDataAdapter da = new OleDbDataAdapter("select * from [Sheet1$]", strCon))
+            {
+                conn.Open();
+                //填充DataTable
+                dataTable.TableName = "gbPatientInfo";
+                da.Fill(dataTable);
+                conn.Close();
+            }
+            return dataTable;
         }
     }
         #endregion

@@ -25,11 +25,11 @@ namespace ATS420
         /// <returns>一行行的数据返回</returns>
         public static List<List<object>> GetWorksheetRows(ExcelWorksheet sheet)
         {
-            // The catch only rethrows, so any exception, including an empty sheet whose Dimension
-            // is null, reaches the caller.
+            // The catch only rethrows, so any exception reaches the caller.
             try
             {
                 List<List<object>> rows = new List<List<object>>();
+                if (sheet.Dimension == null) return rows; // 空表没有 Dimension，返回空列表
                 // EPPlus cell indexes start at 1, so both loops run from 1 to the last used row
                 // and column inclusive.
                 for (int i = 1; i <= sheet.Dimension.End.Row; i++)
@@ -64,6 +64,7 @@ namespace ATS420
             {
 
                 List<List<object>> Columns = new List<List<object>>();
+                if (sheet.Dimension == null) return Columns; // 空表没有 Dimension，返回空列表
                 for (int i = 1; i <= sheet.Dimension.End.Column; i++)
                 {
                     List<object> ColumnData = new List<object>();
@@ -87,13 +88,16 @@ namespace ATS420
         /// </summary>
         public static ExcelWorksheet GetWorksheetFromFile(string path, int sheetIndex)
         {
-            FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read);
-            ExcelPackage package = new ExcelPackage(stream);
-            ExcelWorksheet sheet = package.Workbook.Worksheets[sheetIndex];
-            // The package is loaded from the stream when constructed, and the sheet is read from
-            // that loaded copy after the stream closes.
-            stream.Close();
-            return sheet;
+            // 出错时也关闭文件；package 不释放，返回的 sheet 属于它
+            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                ExcelPackage package = new ExcelPackage(stream);
+                ExcelWorksheet sheet = package.Workbook.Worksheets[sheetIndex];
+                // The package is loaded from the stream when constructed, and the sheet is read from
+                // that loaded copy after the stream closes.
+                stream.Close();
+                return sheet;
+            }
         }
 
         public static string[] GetExcelSheetNames(string fileName)
@@ -137,11 +141,11 @@ namespace ATS420
                 foreach (DataRow dataRow in dt.Rows) //遍历每一行,注意dt.Rows与dt.Rows.Count的区别
                 {
                     string tableName = dataRow["TABLE_NAME"].ToString();
-                    // Quotes are removed only for the EndsWith test; the stored name keeps them
-                    // and drops just the final character.
+                    // Quotes are removed for the EndsWith test.
                     if (tableName.Contains("$") && tableName.Replace("'", "").EndsWith("$"))
                     {
-                        // 获取sheetName
+                        // 获取sheetName：去掉两边的引号和末尾的 "$"
+                        tableName = tableName.Trim('\'');
                         excelSheets[i] = tableName.Substring(0, tableName.Length - 1);
                     }
                     i++;
@@ -169,25 +173,25 @@ namespace ATS420
                 }
             }
         }
-        public static void Exceldata(string excelPath)
+        public static DataTable Exceldata(string excelPath)
         {
             DataTable dtExcel = new DataTable();
             // 连接字符串
             string connStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Extended Properties='Excel 8.0;HDR=YES;IMEX=1';";
             string connectionString = string.Format(connStr, excelPath);
-            OleDbConnection ole_conn = new OleDbConnection(connectionString);
-            ole_conn.Open();
             //预设连接
+            using (OleDbConnection ole_conn = new OleDbConnection(connectionString))
             //查询数据
-            OleDbDataAdapter myCommand = new OleDbDataAdapter("select * from [Sheet1$]", connectionString);
-            // The comment notes that filling without a table name raised a "table not found"
-            // error.
-            dtExcel.TableName = "gbPatientInfo"; //设置插入数据表，如果不设置，跑出的异常为"找不到表"
-            // The filled table is a local variable and is not returned, so the data read is
-            // discarded when the method returns.
-            myCommand.Fill(dtExcel);
-            ole_conn.Close();
-
+            using (OleDbDataAdapter myCommand = new OleDbDataAdapter("select * from [Sheet1$]", connectionString))
+            {
+                ole_conn.Open();
+                // The comment notes that filling without a table name raised a "table not found"
+                // error.
+                dtExcel.TableName = "gbPatientInfo"; //设置插入数据表，如果不设置，跑出的异常为"找不到表"
+                myCommand.Fill(dtExcel);
+                ole_conn.Close();
+            }
+            return dtExcel;
         }
 
     }

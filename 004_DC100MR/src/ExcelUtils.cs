@@ -23,6 +23,7 @@ namespace DC100MR
             try
             {
                 List<List<object>> result = new List<List<object>>();
+                if (sheet.Dimension == null) return result; // 空表没有 Dimension，返回空列表
                 // EPPlus cell addresses are 1-based, so both loops start at 1 and include
                 // Dimension.End. For example, a used range ending at C4 gives 4 row lists of 3
                 // values each.
@@ -55,6 +56,7 @@ namespace DC100MR
             try
             {
                 List<List<object>> result = new List<List<object>>();
+                if (sheet.Dimension == null) return result; // 空表没有 Dimension，返回空列表
                 for (int c = 1; c <= sheet.Dimension.End.Column; c++)
                 {
                     List<object> list = new List<object>();
@@ -76,11 +78,14 @@ namespace DC100MR
         public static ExcelWorksheet GetWorksheetFromFile(string path, int sheetIndex)
         {
             // FileMode.Open throws if the file does not exist, and nothing here catches it.
-            FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
-            ExcelPackage excelPackage = new ExcelPackage(fileStream);
-            ExcelWorksheet sheet = excelPackage.Workbook.Worksheets[sheetIndex];
-            fileStream.Close();
-            return sheet;
+            // 出错时也关闭文件；package 不释放，返回的 sheet 属于它
+            using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                ExcelPackage excelPackage = new ExcelPackage(fileStream);
+                ExcelWorksheet sheet = excelPackage.Workbook.Worksheets[sheetIndex];
+                fileStream.Close();
+                return sheet;
+            }
         }
 
 
@@ -123,6 +128,8 @@ namespace DC100MR
                     // test.
                     if (sheetName.Contains("$") && sheetName.Replace("'", "").EndsWith("$"))
                     {
+                        // 去掉两边的引号和末尾的 "$"
+                        sheetName = sheetName.Trim('\'');
                         excelSheets[i] = sheetName.Substring(0, sheetName.Length - 1);
                     }
                     i++;
@@ -153,18 +160,21 @@ namespace DC100MR
         }
 
 
-        public static void Exceldata(string excelPath)
+        public static System.Data.DataTable Exceldata(string excelPath)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
             string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Extended Properties='Excel 8.0;HDR=YES;IMEX=1';";
             string conn = string.Format(strCon, excelPath);
-            OleDbConnection con = new OleDbConnection(conn);
-            con.Open();
-            OleDbDataAdapter oda = new OleDbDataAdapter("select * from [Sheet1$]", conn);
-            dt.TableName = "gbPatientInfo";
-            //填充数据到 DataTable  
-            oda.Fill(dt);
-            con.Close();
+            using (OleDbConnection con = new OleDbConnection(conn))
+            using (OleDbDataAdapter oda = new OleDbDataAdapter("select * from [Sheet1$]", conn))
+            {
+                con.Open();
+                dt.TableName = "gbPatientInfo";
+                //填充数据到 DataTable  
+                oda.Fill(dt);
+                con.Close();
+            }
+            return dt;
         }
        
         

@@ -25,9 +25,9 @@ namespace MC40CR
         {
           List<List<object>> values = new List<List<object>>();//列表的列表,用于存放数据
 
+          if (sheet.Dimension == null) return values; // 空表没有 Dimension，返回空列表
           // EPPlus cells are 1-based. The grid always starts at A1 and runs to the sheet's used
-          // end, so a used range of C3:D4 gives 4 lists of 4 values, with blanks as null. An empty
-          // sheet has no Dimension and throws here.
+          // end, so a used range of C3:D4 gives 4 lists of 4 values, with blanks as null.
           for (int row = 1; row <= sheet.Dimension.End.Row; row++)
             {
               List<object> rows = new List<object>();
@@ -58,6 +58,7 @@ namespace MC40CR
         {
           List<List<object>> values = new List<List<object>>();//列表的列表,用于存放数据
 
+          if (sheet.Dimension == null) return values; // 空表没有 Dimension，返回空列表
           // This is the same grid as GetWorksheetRows, transposed: one list per column, each
           // holding End.Row values.
           for (int col = 1; col <= sheet.Dimension.End.Column; col++)
@@ -86,12 +87,15 @@ namespace MC40CR
     /// </summary>
     public static ExcelWorksheet GetWorksheetFromFile(string path, int sheetIndex)
     {
-      FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read);
-      ExcelPackage package = new ExcelPackage(stream);
-      ExcelWorksheet sheet = package.Workbook.Worksheets[sheetIndex];
-      stream.Close();
+      // 出错时也关闭文件；package 不释放，返回的 sheet 属于它
+      using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+        {
+          ExcelPackage package = new ExcelPackage(stream);
+          ExcelWorksheet sheet = package.Workbook.Worksheets[sheetIndex];
+          stream.Close();
 
-      return sheet;
+          return sheet;
+        }
     }
 
     public static string[] GetExcelSheetNames(string fileName)
@@ -124,10 +128,11 @@ namespace MC40CR
           foreach (DataRow dataRow in sheetName.Rows)
             {
               string tableName = dataRow["TABLE_NAME"].ToString();
-              // The name, with quotes removed, must end in "$"; only the final character is cut
-              // from the stored name.
+              // The name, with quotes removed, must end in "$".
               if (tableName.Contains("$") && tableName.Replace("'", "").EndsWith("$"))
                 {
+                  // 去掉两边的引号和末尾的 "$"
+                  tableName = tableName.Trim('\'');
                   excelSheets[i] = tableName.Substring(0, tableName.Length - 1);
                 }
               i++;
@@ -160,20 +165,24 @@ namespace MC40CR
     /// 每行工作表数据对应一行datatable
     /// </summary>
     /// <param name="excelPath">excel路径</param>
-    public static void Exceldata(string excelPath)
+    /// <returns>读出的datatable</returns>
+    public static DataTable Exceldata(string excelPath)
     {
       DataTable dt = new DataTable();
       // HDR=YES makes the first sheet row the column names.
       string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;" + "Data Source='{0}';" + "Extended Properties='Excel 8.0;HDR=YES;IMEX=1';";
       string url = string.Format(strConn, excelPath);
-      OleDbConnection conn = new OleDbConnection(url);
-      //对表的sheet1通过OleDbDataAdapter构造数据到datatable中；
-      conn.Open();
-      OleDbDataAdapter da = new OleDbDataAdapter("select * from [Sheet1$]", url);
-      dt.TableName = "gbPatientInfo";
-      //用da 将数据传送到dt中//
-      da.Fill(dt);
-      conn.Close();
+      using (OleDbConnection conn = new OleDbConnection(url))
+      using (OleDbDataAdapter da = new OleDbDataAdapter("select * from [Sheet1$]", url))
+        {
+          //对表的sheet1通过OleDbDataAdapter构造数据到datatable中；
+          conn.Open();
+          dt.TableName = "gbPatientInfo";
+          //用da 将数据传送到dt中//
+          da.Fill(dt);
+          conn.Close();
+        }
+      return dt;
     }
   }
   #endregion
