@@ -15,7 +15,7 @@ namespace ATS320
                                                             "Gen1 Fault Input",
                                                             "Gen2 Fault Input",
                                                             "Start Inhibit Input",
-                                                            "Start Inhibit Input",
+                                                            "Switch Trip Input",
                                                             "S1 Close Inhibit",
                                                             "S2 Close Inhibit",
                                                             "S1 Breaker PF Input",

@@ -8,8 +8,8 @@ namespace ATS420
     {
         /// <summary>
         /// Index is the output function number: "Disable" is 0, the 44 named functions run to
-        /// "Battery Over Volt" at 43, then reserved slots up to 63, with a trailing empty string at
-        /// 64.
+        /// "Battery Over Volt" at 43, then reserved slots up to 62, with a trailing empty string at
+        /// 63.
         /// </summary>
         public static string[] char_display_output_val = { "Disable",
                 "Common Alarm",
@@ -76,14 +76,12 @@ namespace ATS420
                 ""
         };
         /// <summary>
-        /// Index is the input function number; entries 6 and 7 share the same English text while
-        /// the Traditional Chinese table gives them different meanings, so selecting by text cannot
-        /// tell them apart.
+        /// Index is the input function number.
         /// </summary>
         public static string[] char_display_input_val = { "Disable","Forced Open","Remote Start on Load","Remote Start on Off Load",
             "Gen1 Fault Input",
             "Gen2 Fault Input",
-            "Start Inhibit Input","Start Inhibit Input",
+            "Start Inhibit Input","Switch Trip Input",
             "S1 Close Inhibit",
             "S2 Close Inhibit",
             "S1 Breaker PF Input",

@@ -7,7 +7,7 @@ namespace ATS420
     class Hant_data
     {
         /// <summary>
-        /// Must keep 65 entries in the same order as EN_data.char_display_output_val, since both
+        /// Must keep 64 entries in the same order as EN_data.char_display_output_val, since both
         /// are read with the same output function index.
         /// </summary>
         public static string[] char_display_output_val = { "禁用",
@@ -72,8 +72,7 @@ namespace ATS420
                                           ""
         };
         /// <summary>
-        /// Entries 6 and 7 have different text here, while the English table repeats the same text
-        /// for both.
+        /// Index is the input function number, the same as in the English table.
         /// </summary>
         public static string[] char_display_input_val = { "禁用","強製分斷","遠程開機帶載","遠程開機不帶載",
             "S1故障輸入",

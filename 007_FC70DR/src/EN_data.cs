@@ -159,8 +159,7 @@ namespace FC70DR
          };
 
         /// <summary>
-        /// Output function names indexed by function code. Duplicate labels such as "Low temp
-        /// alarm" still hold separate codes, so both entries must stay. The trailing "Reserved"
+        /// Output function names indexed by function code. The trailing "Reserved"
         /// entries keep the length at 51.
         /// </summary>
         public static string[] char_display_output_val =
@@ -196,7 +195,7 @@ namespace FC70DR
                  "High temp alarm",
                  "High temp warning",
                  "Low temp alarm",
-                 "Low temp alarm",
+                 "Low temp warning",
                  "Low oil pres alarm",
                  "Low oil pres warning",
                  "Low fuel level alarm",
