@@ -19,7 +19,9 @@ namespace DC70MR
         /// </summary>
         public static void DrawPin(PictureBox pictureBox, ImageList imageList, int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
             float x11, y11, x22, y22;
             // Needle pivot in picture-box pixels. It must match the centre of the face image and
             // of the arc rectangle (14 + 146 / 2 = 87).
@@ -87,7 +89,12 @@ namespace DC70MR
             pictureBox.Refresh();
             // Also paints immediately through a fresh Graphics so the new needle shows without
             // waiting for a paint message.
-            pictureBox.CreateGraphics().DrawImage(bmimg, 0, 0);
+            using (Graphics g = pictureBox.CreateGraphics()) g.DrawImage(bmimg, 0, 0);
+            dbufferGraphice.Dispose();
+            graphice.Dispose();
+            pen.Dispose();
+            dbufferBitmap.Dispose();
+            bmtempimg.Dispose();    //表盘副本已被合成图替换
         }
 
         /// <summary>
@@ -96,7 +103,9 @@ namespace DC70MR
         /// </summary>
         public static void DrawPin_sensor(PictureBox pictureBox, ImageList imageList, int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
             float x11, y11, x22, y22;
             float x0 = 99;
             float y0 = 106;
@@ -107,9 +116,7 @@ namespace DC70MR
             float Dsdata_bata = Dsdata - Dsdatamin;
             x11 = Dsdata_bata;
             x11 *= 145;
-            // Unlike DrawPin there is no max > min check here. The float division then gives
-            // infinity or NaN instead of throwing.
-            x11 /= (Dsdatamax - Dsdatamin);
+            if (Dsdatamax > Dsdatamin) x11 /= (Dsdatamax - Dsdatamin);   //量程为空时指针停在起点
             // Example: min 0, max 100, value 50 gives 50 * 145 / 100 + 198 = 270.5 degrees.
             x11 += 198;
 
@@ -140,7 +147,12 @@ namespace DC70MR
             graphice.DrawImage(dbufferBitmap, 0, 0);
             pictureBox.BackgroundImage = bmimg;
             pictureBox.Refresh();
-            pictureBox.CreateGraphics().DrawImage(bmimg, 0, 0);
+            using (Graphics g = pictureBox.CreateGraphics()) g.DrawImage(bmimg, 0, 0);
+            dbufferGraphice.Dispose();
+            graphice.Dispose();
+            pen.Dispose();
+            dbufferBitmap.Dispose();
+            bmtempimg.Dispose();    //表盘副本已被合成图替换
         }
 
         /// <summary>
@@ -158,6 +170,7 @@ namespace DC70MR
             int Dsdatamax = 0;
             x0 = 150;
             y0 = 150;
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             switch (speed_full)
             {
                 case 3000:
@@ -181,6 +194,7 @@ namespace DC70MR
                     pictureBox.BackgroundImage = global::DC70MR.Properties.Resources.RMP_0_40;
                     break;
             };
+            oldImage?.Dispose();
             // Same 20000 sentinel and clamp as the other dials. The minimum is always 0 here.
             if (Dsdata >= 20000) Dsdata = 0;
             if (Dsdata > Dsdatamax) Dsdata = Dsdatamax;
@@ -240,9 +254,13 @@ namespace DC70MR
             graphice.DrawImage(dbufferBitmap, 0, 0);
             pictureBox.BackgroundImage = bmimg;
             pictureBox.Refresh();
-            pictureBox.CreateGraphics().DrawImage(bmimg, 0, 0);
+            using (Graphics g = pictureBox.CreateGraphics()) g.DrawImage(bmimg, 0, 0);
             dbufferGraphice.Dispose();
             graphice.Dispose();
+            penS.Dispose();
+            penL.Dispose();
+            dbufferBitmap.Dispose();
+            bmtempimg.Dispose();    //表盘副本已被合成图替换
         }
     }
 }

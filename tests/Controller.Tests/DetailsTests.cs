@@ -55,6 +55,29 @@ namespace Controller.Tests
             }
         }
 
+        // 每帧重画表盘：换下的上次合成图即释放，显示的是新画的图
+        [Fact]
+        public void Dials_DisposeTheDrawingTheyReplace()
+        {
+            homepage.lang = "en-US";
+            homepage.store[2].Rx_status = new ushort[500];
+            homepage.store[2].conect = true;
+            using (var f = new page_details(null, 2))
+            {
+                PictureBox[] dials = { Find<PictureBox>(f, "pictureBox36"), Find<PictureBox>(f, "pictureBox37"), Find<PictureBox>(f, "pictureBox35") };  // 转速、电压、传感器
+                homepage.store[2].flag_finish = true;
+                Tick(f);
+                var old = Array.ConvertAll(dials, d => d.BackgroundImage);
+                homepage.store[2].flag_finish = true;
+                Tick(f);
+                for (int i = 0; i < dials.Length; i++)
+                {
+                    Assert.Throws<ArgumentException>(() => old[i].Width);
+                    Assert.Equal(dials[i].ClientSize.Width, dials[i].BackgroundImage.Width);
+                }
+            }
+        }
+
         // 网口连上控制器替身：详细界面显示变化的转速、画出转速表，按钮读出故障历史（替身里两条：故障 3、1）
         [Fact]
         public void Details_ShowsLiveStatusAndReadsHistoryFromController()
