@@ -16,7 +16,9 @@ namespace DC100MR
                                      int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
             //创建Images
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
             float ang, ox, oy;
             float cx = 87;
             float cy = 97;
@@ -73,7 +75,12 @@ namespace DC100MR
             pictureBox.Refresh();
             // Also painted directly onto the control so the new image shows without waiting for
             // the next paint cycle.
-            pictureBox.CreateGraphics().DrawImage(imgback, 0, 0);
+            using (Graphics g2 = pictureBox.CreateGraphics()) g2.DrawImage(imgback, 0, 0);
+            g.Dispose();
+            g3.Dispose();
+            p.Dispose();
+            imgmain.Dispose();
+            bitmap.Dispose();   //表盘副本已被合成图替换
         }
 
         /// <summary>
@@ -84,7 +91,9 @@ namespace DC100MR
                                      int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
             //创建Images
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
             float ang, ox, oy;
             float cx = 99;
             float cy = 106;
@@ -96,7 +105,7 @@ namespace DC100MR
             angle *= 145;//设定指针最大角度145度
             // Example: min 0, max 10, data 5 gives 5*145/10 = 72.5, then +198 = 270.5°. The
             // division is done in float, so the needle moves smoothly between whole values.
-            angle /= (Dsdatamax - Dsdatamin);
+            if (Dsdatamax > Dsdatamin) angle /= (Dsdatamax - Dsdatamin);   //量程为空时指针停在起点
            
              angle += 198;//指针旋转范围198度至343度
             Pen penSmall = new Pen(System.Drawing.Color.Red, 4);
@@ -122,7 +131,12 @@ namespace DC100MR
             g3.DrawImage(imgmain, 0, 0);
             pictureBox.BackgroundImage = imgback;
             pictureBox.Refresh();
-            pictureBox.CreateGraphics().DrawImage(imgback, 0, 0);
+            using (Graphics g2 = pictureBox.CreateGraphics()) g2.DrawImage(imgback, 0, 0);
+            g.Dispose();
+            g3.Dispose();
+            penSmall.Dispose();
+            imgmain.Dispose();
+            bitmap.Dispose();   //表盘副本已被合成图替换
         }
 
         /// <summary>
@@ -138,6 +152,7 @@ namespace DC100MR
             int stemp, lowBnd;
             double i;
 
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             switch (speed_full)
             {
                 case 3000:
@@ -161,6 +176,7 @@ namespace DC100MR
                     pictureBox.BackgroundImage = DC100MR.Properties.Resources.RMP_0_40;
                     break;
             }
+            oldImage?.Dispose();
 
             cx = 150;
             cy = 150;
@@ -217,9 +233,13 @@ namespace DC100MR
             g3.DrawImage(imgmain, 0, 0);
             pictureBox.BackgroundImage = imgback;
             pictureBox.Refresh();
-            pictureBox.CreateGraphics().DrawImage(imgback, 0, 0);
+            using (Graphics g2 = pictureBox.CreateGraphics()) g2.DrawImage(imgback, 0, 0);
             g.Dispose();
             g3.Dispose();
+            penSmall.Dispose();
+            penSmallbg.Dispose();
+            imgmain.Dispose();
+            bitmap.Dispose();   //表盘副本已被合成图替换
         }
     }
 }

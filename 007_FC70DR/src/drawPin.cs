@@ -13,9 +13,11 @@ namespace FC70DR
         /// </summary>
         public static void DrawPin(PictureBox pictureBox, ImageList imageList, int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             // The background is set from the ImageList first because line 51 reads it back as the
             // clean dial that the needle is painted over.
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
 
             float angle;
             float y1;
@@ -83,7 +85,12 @@ namespace FC70DR
 
             // Also paints directly on the control, so the new needle shows at once without waiting
             // for the next paint.
-            pictureBox.CreateGraphics().DrawImage(myDrawing, 0, 0);       //直接绘制指针
+            using (Graphics g = pictureBox.CreateGraphics()) g.DrawImage(myDrawing, 0, 0);       //直接绘制指针
+            newGraphic.Dispose();
+            bottomGraphic.Dispose();
+            drawingPen.Dispose();
+            myBitmap.Dispose();
+            imgPointer.Dispose();   //表盘副本已被合成图替换
         }
 
         /// <summary>
@@ -93,7 +100,9 @@ namespace FC70DR
         /// </summary>
         public static void DrawPin_sensor(PictureBox pictureBox, ImageList imageList, int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
 
             float angle;
             float y1;
@@ -109,9 +118,7 @@ namespace FC70DR
             float sub = Dsdata - Dsdatamin;
             angle = sub;
             angle *= 145;
-            // Unlike DrawPin there is no max > min guard here. Float division by zero yields
-            // Infinity or NaN rather than throwing.
-            angle /= (Dsdatamax - Dsdatamin);
+            if (Dsdatamax > Dsdatamin) angle /= (Dsdatamax - Dsdatamin);   //量程为空时指针停在起点
             angle += 198;
             float from;
             float to;
@@ -143,8 +150,12 @@ namespace FC70DR
             pictureBox.BackgroundImage = myDrawing;
             pictureBox.Refresh();       //刷新图片控件显示
 
-            pictureBox.CreateGraphics().DrawImage(myDrawing, 0, 0);       //直接绘制指针
-
+            using (Graphics g = pictureBox.CreateGraphics()) g.DrawImage(myDrawing, 0, 0);       //直接绘制指针
+            newGraphic.Dispose();
+            bottomGraphic.Dispose();
+            drawingPen.Dispose();
+            myBitmap.Dispose();
+            imgPointer.Dispose();   //表盘副本已被合成图替换
         }
 
         /// <summary>
@@ -163,6 +174,7 @@ namespace FC70DR
 
             x2 = 150;
             y2 = 150;
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             switch (speed_full)
             {
                 case 3000:
@@ -186,6 +198,7 @@ namespace FC70DR
                     pictureBox.BackgroundImage = Properties.Resources.RMP_0_40;
                     break;
             }
+            oldImage?.Dispose();
 
             if (Dsdata >= 20000)
                 Dsdata = 0;
@@ -254,11 +267,13 @@ namespace FC70DR
             bottomGraphic.DrawImage(myBitmap, 0, 0);
             pictureBox.BackgroundImage = myDrawing;
             pictureBox.Refresh();       //刷新图片控件显示
-            pictureBox.CreateGraphics().DrawImage(myDrawing, 0, 0);       //直接绘制指针
-            // Only the Graphics objects are released here; the pens and bitmaps are left to the
-            // garbage collector.
+            using (Graphics g = pictureBox.CreateGraphics()) g.DrawImage(myDrawing, 0, 0);       //直接绘制指针
             newGraphic.Dispose();
             bottomGraphic.Dispose();
+            drawingPen.Dispose();
+            myPen.Dispose();
+            myBitmap.Dispose();
+            imgPointer.Dispose();   //表盘副本已被合成图替换
         }
     }
 }
