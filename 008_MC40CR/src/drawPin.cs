@@ -17,7 +17,9 @@ namespace MC40CR
         public static void DrawPin(PictureBox pictureBox,ImageList imageList, int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
             //pictureBox 为你选择的图片框，ImageList 为你添加的指针图片，Dsdatamax,Dsdatamin分别为显示的最大最小值，Dsdata为显示的数据值
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
             float xx, yy, w;
             float bp_x = 87;          //表盘轴x
             float bp_y = 97;          //表盘轴y
@@ -72,14 +74,13 @@ namespace MC40CR
             Point jmx = new Point(pictureBox.Width / 3 + 24, pictureBox.Height / 5 * 4 - 4);   //明暗线圆心位置
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 
-            // By now w holds the tip's y-coordinate, not the needle angle, so the sweep comes from
-            // that coordinate. The +1 keeps a minimum-value arc visible.
-            g.DrawArc(blackPen, bp_x - 73, bp_y - 73, 146, 146, st_arc, w - st_arc + 1);// 画外扇形弧线
+            // The +1 keeps a minimum-value arc visible.
+            g.DrawArc(blackPen, bp_x - 73, bp_y - 73, 146, 146, st_arc, xx - st_arc + 1);// 画外扇形弧线
 
             g.DrawLine(blackPen, jzx22, jzx11);                                         // 画指针线
             // The hub is placed from the control size, not from bp_x/bp_y, so it lines up only for
             // the control size the layout expects.
-            g.FillEllipse(new SolidBrush(Color.Red), pictureBox.Width / 3 + 23, pictureBox.Height / 5 * 4 - 5, 12, 12);
+            g.FillEllipse(Brushes.Red, pictureBox.Width / 3 + 23, pictureBox.Height / 5 * 4 - 5, 12, 12);
 
             // Dial first, overlay second, so the needle and arc end up on top.
             oldg.DrawImage(bit, 0, 0);
@@ -88,7 +89,12 @@ namespace MC40CR
             // the next call.
             pictureBox.BackgroundImage = bitout;
             pictureBox.Refresh();
-            pictureBox.CreateGraphics().DrawImage(bitout, 0, 0);
+            using (Graphics g2 = pictureBox.CreateGraphics()) g2.DrawImage(bitout, 0, 0);
+            g.Dispose();
+            oldg.Dispose();
+            blackPen.Dispose();
+            myimage.Dispose();
+            bit.Dispose();  //表盘副本已被合成图替换
         }
 
         /// <summary>
@@ -98,7 +104,9 @@ namespace MC40CR
         public static void DrawPin_sensor(PictureBox pictureBox, ImageList imageList, int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
             //pictureBox 为你选择的图片框，ImageList 为你添加的指针图片，Dsdatamax,Dsdatamin分别为显示的最大最小值，Dsdata为显示的数据值
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             pictureBox.BackgroundImage = imageList.Images[Index];
+            oldImage?.Dispose();
             float xx, yy, w;
             float bp_x = 99;          //表盘轴x
             float bp_y = 106;          //表盘轴y
@@ -107,11 +115,10 @@ namespace MC40CR
             if (Dsdata > Dsdatamax) Dsdata = Dsdatamax;
             if (Dsdata < Dsdatamin) Dsdata = Dsdatamin;
             float wzjizCY = (Dsdata-Dsdatamin);
-            // Example: min 0, max 10, value 5 gives 5*145/10+198 = 270.5 degrees. An equal max and
-            // min divides by zero, which gives NaN or infinity in float, not an exception.
+            // Example: min 0, max 10, value 5 gives 5*145/10+198 = 270.5 degrees.
             w = wzjizCY;
             w *= 145f;
-            w /= (Dsdatamax - Dsdatamin);
+            if (Dsdatamax > Dsdatamin) w /= (Dsdatamax - Dsdatamin);   //量程为空时指针停在起点
             w += 198;
             Pen blackPen = new Pen(Color.Red, 4);
             // A 6-pixel tail and a 90-pixel tip on the same angle, so the needle crosses the hub.
@@ -138,7 +145,12 @@ namespace MC40CR
             oldg.DrawImage(myimage, 0, 0);
             pictureBox.BackgroundImage = bitout;
             pictureBox.Refresh();
-            pictureBox.CreateGraphics().DrawImage(bitout, 0, 0);
+            using (Graphics g2 = pictureBox.CreateGraphics()) g2.DrawImage(bitout, 0, 0);
+            g.Dispose();
+            oldg.Dispose();
+            blackPen.Dispose();
+            myimage.Dispose();
+            bit.Dispose();  //表盘副本已被合成图替换
         }
 
 
@@ -156,6 +168,7 @@ namespace MC40CR
             int MaxBP = 0;
             int MinBP = 0;
             
+            Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
             switch (speed_full)
             {
                 case 3000:
@@ -179,6 +192,7 @@ namespace MC40CR
                     pictureBox.BackgroundImage = global::MC40CR.Properties.Resources.RMP_0_40;
                     break;
             }
+            oldImage?.Dispose();
            
             // Same 20000 sentinel as the other gauges. After this the value lies in 0..MaxBP.
             if (Dsdata >= 20000) Dsdata = 0;
@@ -240,18 +254,20 @@ namespace MC40CR
                 g.DrawArc(pGreen, 12, 12, 274, 274, StartPoint, EndPoint - StartPoint);
 
             g.DrawLine(blackPen, jzx22, jzx11);                                            // 画指针线
-            g.FillEllipse(new SolidBrush(Color.Red), pictureBox.Width / 2 - 10, pictureBox.Height / 3 * 2 - 20, 20, 20);
+            g.FillEllipse(Brushes.Red, pictureBox.Width / 2 - 10, pictureBox.Height / 3 * 2 - 20, 20, 20);
 
             oldg.DrawImage(bit, 0, 0);
             oldg.DrawImage(myimage, 0, 0);
             pictureBox.BackgroundImage = bitout;
             pictureBox.Refresh();
-            pictureBox.CreateGraphics().DrawImage(bitout, 0, 0);
+            using (Graphics g2 = pictureBox.CreateGraphics()) g2.DrawImage(bitout, 0, 0);
 
-            // Only the two Graphics objects are released here. The pens and bitmaps are left to
-            // the garbage collector.
             g.Dispose();
             oldg.Dispose();
+            blackPen.Dispose();
+            pGreen.Dispose();
+            myimage.Dispose();
+            bit.Dispose();  //表盘副本已被合成图替换
         }
     }
 }
