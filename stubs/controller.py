@@ -95,8 +95,12 @@ class Update:
         self.size = 0
         self.block = 0
         self.data = bytearray()
+        self.count = 0
 
     def packet(self, pkt):
+        self.count += 1
+        if self.count == args.lose:
+            return None                   # --lose N：第 N 个升级包丢在路上，不应答
         if pkt[0] == EOT:
             if self.state == "data":
                 self.state = "eot"
@@ -252,7 +256,9 @@ def serve_tcp(conn):
                 if len(buf) < n:
                     break
                 # 握手同串口和 USB；应答像 USB 报告一样补零到定长（程序从重用的接收缓冲区读第 0、1 字节）
-                conn.sendall(update.packet(buf[:n]).ljust(HID_REPORT, b"\0"))
+                reply = update.packet(buf[:n])
+                if reply:
+                    conn.sendall(reply.ljust(HID_REPORT, b"\0"))
                 buf = buf[n:]
                 continue
             else:
@@ -293,6 +299,7 @@ def main():
     p.add_argument("--svn", type=lambda s: int(s, 0), default=0x0105, help="识别块里的 svn（高字节.低字节）")
     p.add_argument("--set", action="append", default=[], metavar="ADDR=V[,V...]", help="预置寄存器")
     p.add_argument("--update-out", default="update.bin", help="升级收到的固件写到此文件")
+    p.add_argument("--lose", type=int, default=0, metavar="N", help="第 N 个升级包（1 是头包）不收不应答，像丢在路上")
     args = p.parse_args()
     seed(args.model, args.svn)
     for item in args.set:

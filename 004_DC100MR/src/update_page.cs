@@ -100,22 +100,23 @@ namespace DC100MR
             {
                 fname = openFileDialog.FileName.Trim();
                 fname = fname.Replace("\\", "/");
-                FileStream fs = new FileStream(fname, FileMode.Open);//打开文件
-                size = fs.Length;//BIN文件的大小
-                // This check runs before any read, so an oversized file never touches the buffer
-                // and size is reset to "not loaded".
-                if (size > buffer.Length)//文件超过缓冲区大小
+                using (FileStream fs = new FileStream(fname, FileMode.Open, FileAccess.Read))//只读打开文件，出错也关闭
                 {
-                    size = 0;
-                    MessageBox.Show(homepage.GetString("FileLarge"));
+                    size = fs.Length;//BIN文件的大小
+                    // This check runs before any read, so an oversized file never touches the buffer
+                    // and size is reset to "not loaded".
+                    if (size > buffer.Length)//文件超过缓冲区大小
+                    {
+                        size = 0;
+                        MessageBox.Show(homepage.GetString("FileLarge"));
+                    }
+                    else
+                    {
+                        fs.Read(buffer, 0, (int)size);//读取BIN文件进内存
+                        label1.Text = Path.GetFileName(openFileDialog.FileName);//将文件名显示再文件下
+                        MessageBox.Show(homepage.GetString("LoadSuccess"));
+                    }
                 }
-                else
-                {
-                    fs.Read(buffer, 0, (int)size);//读取BIN文件进内存
-                    label1.Text = Path.GetFileName(openFileDialog.FileName);//将文件名显示再文件下
-                    MessageBox.Show(homepage.GetString("LoadSuccess"));
-                }
-                fs.Close();
             }
         }
 
@@ -213,7 +214,7 @@ namespace DC100MR
             char[] ch = str.ToCharArray();
             int m = 0;
 
-            homepage.received_usb = false;
+            homepage.received_network = false;
             // update_event selects the packet kind: 1 is the header, 2 the first data block, 3 a
             // data block, 4 EOT and 5 the closing block. Any other value stops the upgrade.
             switch (update_event)
@@ -478,8 +479,9 @@ namespace DC100MR
             if (fig_update == 0 && update_event == 0) return;
             // Unlike the HID paths, no packet is sent here. The tick handler calls Send_Pag right
             // after this on every tick.
+            error_uart = 0;//每拍按本拍的应答判断
             if (this.homepage.m_serialPort.BytesToRead > 0) this.homepage.m_serialPort_DataReceived(null, null);//读取串口应答
-            if (!this.homepage.received_uart) { num_usb = 0; error_uart = 1; }
+            if (!this.homepage.received_uart) { num_usb = 0; error_uart = 1; resend = true; }//没有应答：重发同一包
             if (error_uart > 0)
             {
                 homepage.para.error_cnt++;
@@ -506,6 +508,7 @@ namespace DC100MR
             string str = size.ToString();
             char[] ch = str.ToCharArray();
 
+            homepage.received_uart = false;
             switch (update_event)
             {
                 case 1: //准备包
@@ -605,11 +608,12 @@ namespace DC100MR
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(SendPack, 0, 1029);
-                    // This branch does not clear fig_update or update_event. timer_succe clears
-                    // them when it fires.
                     progressBar1.Value = bag;
                     pictureBox2.Visible = true;
                     timer_succe.Enabled = true;
+                    // 结束包只发一次：清标志，下一拍即返回
+                    fig_update = 0;
+                    update_event = 0;
                     homepage.para.update_log = false;
                     label2.Text = "";
                     break;
@@ -686,17 +690,14 @@ namespace DC100MR
 
                 if (login.Uart_choose)
                 {
-                    // The upgrade runs at 115200. The baud rate is saved before the reopen, so the
-                    // exit button's reset to 19200 covers both values.
+                    // 升级用 115200：串口以新波特率打开后才记下，打开失败时下次开始再重开
                     if (homepage.para.baud != 115200)
                     {
                         this.homepage.m_serialPort.BaudRate = 115200;
-                        homepage.para.baud = this.homepage.m_serialPort.BaudRate;
                         try
                         {
                             // The port is closed and reopened, or opened if it was closed, and
-                            // only marked open once IsOpen confirms it. An open failure only shows
-                            // a message, and the flags set above stay set.
+                            // only marked open once IsOpen confirms it.
                             if (this.homepage.m_serialPort.IsOpen)
                             {
                                 this.homepage.m_serialPort.Close();
@@ -708,8 +709,15 @@ namespace DC100MR
                                 this.homepage.m_serialPort.Open();
                                 if (this.homepage.m_serialPort.IsOpen) { login.Uart_Open = true; }
                             }
+                            homepage.para.baud = this.homepage.m_serialPort.BaudRate;
                         }
-                        catch (Exception) { MessageBox.Show(homepage.GetString("UARTfailed")); }
+                        catch (Exception)
+                        {//打开失败：不开始升级
+                            fig_update = 0;
+                            update_event = 0;
+                            homepage.para.update_log = false;
+                            MessageBox.Show(homepage.GetString("UARTfailed"));
+                        }
                     }
                 }
             }

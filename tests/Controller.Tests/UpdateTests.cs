@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -106,6 +107,33 @@ namespace Controller.Tests
             device.Stop();
         }
 
+        // 别的程序只读打开着（共享读）的固件文件照样载入：载入只要读权限
+        [Fact]
+        public void Load_FileHeldOpenForReading_Loads()
+        {
+            string path = "/tmp/updatetests-held.bin";
+            var file = new byte[1500];
+            new Random(5).NextBytes(file);
+            File.WriteAllBytes(path, file);
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (var hp = LinkTests.Open())
+            {
+                login.Uart_choose = login.Network_choose = false;
+                login.Usb_choose = login.USB_Open = true;
+                typeof(homepage).GetMethod("button8_Click", Flags).Invoke(hp, new object[] { null, EventArgs.Empty });
+                var page = (update_page)typeof(homepage).GetField("update_Page", Flags).GetValue(hp);
+                LoginTests.Message((Button)page.Controls.Find("button2", true)[0], dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();   // 文件对话框里输入文件名，按打开
+                });
+                Assert.Equal((long)file.Length, typeof(update_page).GetField("size", Flags).GetValue(page));
+                Assert.Equal(file, Slice((byte[])typeof(update_page).GetField("buffer", Flags).GetValue(page), 0, file.Length));
+                page.timer_updata_uart.Enabled = false;
+                LinkTests.Release(hp);
+            }
+        }
+
         // 没有载入文件、所选链路没有打开：开始按钮不发送，提示未载入文件或打开通讯设置
         [Fact]
         public void Start_WithoutFileOrLink_SendsNothing()
@@ -127,18 +155,21 @@ namespace Controller.Tests
             }
         }
 
-        // 一次完整的升级，经程序自己的串口、USB 或网口收发代码到控制器替身，替身收到的正是文件的字节
+        // 一次完整的升级，经程序自己的串口、USB 或网口收发代码到控制器替身，替身收到的正是文件的字节；
+        // 一个数据包丢在路上（替身 --lose 3：第 2 个数据包不收不应答）时，下一拍重发同一包，替身收到的仍是整个文件
         [Theory]
-        [InlineData("uart")]
-        [InlineData("usb")]
-        [InlineData("net")]
-        public void Update_SendsTheWholeFileToTheController(string link)
+        [InlineData("uart", "")]
+        [InlineData("usb", "")]
+        [InlineData("net", "")]
+        [InlineData("uart", "--lose 3")]
+        [InlineData("net", "--lose 3")]
+        public void Update_SendsTheWholeFileToTheController(string link, string lose)
         {
             string run = "/tmp/updatetests-" + link;
             int hid = LinkTests.FreePort(), tcp = LinkTests.FreePort();
             Environment.SetEnvironmentVariable("CONTROLLER_HID_PORT", hid.ToString());
             File.Delete(run + "/update.bin");
-            LinkTests.Script(run, "/dev/ttyUSB5", hid, tcp, "");
+            LinkTests.Script(run, "/dev/ttyUSB5", hid, tcp, lose);
             try
             {
                 var file = new byte[2500];
