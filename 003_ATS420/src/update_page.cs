@@ -112,21 +112,22 @@ namespace ATS420
             {
                 path = openFileDialog.FileName.Trim();
                 path= path.Replace("\\", "/");
-                FileStream Fs = new FileStream(path, FileMode.Open);
-
-                size = Fs.Length;
-                // The 4 MiB limit matches the size of buffer.
-                if (size > buffer.Length)
+                using (FileStream Fs = new FileStream(path, FileMode.Open, FileAccess.Read))//只读打开，出错也关闭
                 {
-                    MessageBox.Show(homepage.GetString("FileLarge"));
+                    size = Fs.Length;
+                    // The 4 MiB limit matches the size of buffer.
+                    if (size > buffer.Length)
+                    {
+                        size = 0;//文件过大：按未载入处理
+                        MessageBox.Show(homepage.GetString("FileLarge"));
+                    }
+                    else
+                    {
+                        Fs.Read(buffer, 0, (int)size);
+                        label1.Text = Path.GetFileName(openFileDialog.FileName);
+                        MessageBox.Show(homepage.GetString("LoadSuccess"));
+                    }
                 }
-                else
-                {
-                    Fs.Read(buffer, 0, (int)size);
-                    label1.Text = Path.GetFileName(openFileDialog.FileName);
-                    MessageBox.Show(homepage.GetString("LoadSuccess"));
-                }
-                Fs.Close();
             }
         }
 
@@ -497,8 +498,9 @@ namespace ATS420
                     this.progressBar1.Value = this.chunkCount;
                     this.pictureBox2.Visible = true;
                     this.timer_succe.Enabled = true;
-                    // update_event stays 5 here. A later acknowledge moves it to 6, which default
-                    // turns into idle, and timer_succe also resets the counters.
+                    // 结束包只发一次：像 USB 一样随即空闲，timer_succe 再复位计数
+                    this.fig_update = 0;
+                    this.update_event = 0;
                     homepage.para.update_log = false;
                     break;
 
@@ -523,6 +525,7 @@ namespace ATS420
                 // When nothing is pending, nothing is read and buffer stays zeroed, which every
                 // test below treats as no answer.
                 this.homepage.m_serialPort.Read(buffer, 0, this.homepage.m_serialPort.BytesToRead);
+                this.error_uart = 0;//每拍按本拍的应答判断
 
                 // A reply starting 10 80 10 00 to the probe frame settles the chunk size at 1024
                 // bytes.
@@ -571,7 +574,7 @@ namespace ATS420
                         homepage.para.error_cnt = 0;
                     }
                     else if ((((this.update_event == 2) || (this.update_event == 4)) && (buffer[0] == Acknowledge)) ||
-                        (buffer[0] == NegativeAcknowledge))
+                        ((this.update_event == 4) && (buffer[0] == NegativeAcknowledge)))//末包的 NAK 走下面重发，EOT 的 NAK 再发 EOT
                     {
                         this.resend = false;
                         homepage.para.error_cnt = 0;
@@ -672,7 +675,6 @@ namespace ATS420
                 if (login.Uart_choose && homepage.para.baud != 115200)
                 {
                     this.homepage.m_serialPort.BaudRate = 115200;
-                    homepage.para.baud = this.homepage.m_serialPort.BaudRate;
                     try
                     {
                         if (this.homepage.m_serialPort.IsOpen)
@@ -692,9 +694,13 @@ namespace ATS420
                                 login.Uart_Open = true;
                             }
                         }
+                        homepage.para.baud = this.homepage.m_serialPort.BaudRate;//打开成功才记下
                     }
                     catch (Exception)
-                    {
+                    {//打开失败：不开始升级，下次开始再重开
+                        this.fig_update = 0;
+                        this.update_event = 0;
+                        homepage.para.update_log = false;
                         MessageBox.Show(homepage.GetString("UARTfailed"));
                     }
                 }
