@@ -78,19 +78,21 @@ namespace MC40CR
             {
                 path = openFileDialog.FileName.Trim();
                 path = path.Replace("\\", "/");
-                FileStream fs = new FileStream(path, FileMode.Open);
-                size = fs.Length;
-                if (size > buffer.Length)
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))// 只读打开，出错也关闭
                 {
-                    MessageBox.Show(homepage.GetString("FileLarge"));
+                    size = fs.Length;
+                    if (size > buffer.Length)
+                    {
+                        size = 0;// 文件过大：按未载入处理
+                        MessageBox.Show(homepage.GetString("FileLarge"));
+                    }
+                    else
+                    {
+                        fs.Read(buffer, 0, (int)size);
+                        label1.Text = Path.GetFileName(openFileDialog.FileName);
+                        MessageBox.Show(homepage.GetString("LoadSuccess"));
+                    }
                 }
-                else
-                {
-                    fs.Read(buffer, 0, (int)size);
-                    label1.Text = Path.GetFileName(openFileDialog.FileName);
-                    MessageBox.Show(homepage.GetString("LoadSuccess"));
-                }
-                fs.Close();
             }
         }
 
@@ -300,6 +302,7 @@ namespace MC40CR
                 // With nothing pending, buf stays all zero and the checks below count it as a
                 // missing ACK.
                 this.homepage.m_serialPort.Read(buf, 0, this.homepage.m_serialPort.BytesToRead);
+                error_uart = 0;// 每拍按本拍的应答判断
                 // bag is set only when the header packet is sent, so zero here means the header
                 // still has to go out. The first tick after button3 always sends it.
                 if (bag == 0)
@@ -342,7 +345,7 @@ namespace MC40CR
                         homepage.para.error_cnt = 0;
                     }
                     else if (((update_event == 2) || (update_event == 4)) && (buf[0] == ACK) ||
-                         buf[0] == NAK)
+                         (update_event == 4) && (buf[0] == NAK))// 末包的 NAK 走下面重发，EOT 的 NAK 再发 EOT
                     {
                         resend = false;
                         homepage.para.error_cnt = 0;
@@ -353,19 +356,20 @@ namespace MC40CR
                         resend = true;
                         error_uart = 1;
                     }
-                    if (error_uart > 0)
+                }
+                // 数据包阶段和结束阶段的错误都计数
+                if (error_uart > 0)
+                {
+                    homepage.para.error_cnt++;
+                    if (homepage.para.error_cnt > 6)
                     {
-                        homepage.para.error_cnt++;
-                        if (homepage.para.error_cnt > 6)
-                        {
-                            homepage.para.error_cnt = 0;
-                            fig_update = 0;
-                            update_event = 0;
-                            resend = false;
-                            timer_succe.Enabled = true;
-                            label2.Text = "";
-                            MessageBox.Show(homepage.GetString("Writefailed"));
-                        }
+                        homepage.para.error_cnt = 0;
+                        fig_update = 0;
+                        update_event = 0;
+                        resend = false;
+                        timer_succe.Enabled = true;
+                        label2.Text = "";
+                        MessageBox.Show(homepage.GetString("Writefailed"));
                     }
                 }
             }
@@ -545,7 +549,6 @@ namespace MC40CR
               if (homepage.para.baud != 115200)
                 {
                     this.homepage.m_serialPort.BaudRate = 115200;
-                    homepage.para.baud = this.homepage.m_serialPort.BaudRate;
                     try
                     {
                         if (this.homepage.m_serialPort.IsOpen)//如果串口是打卡的先关闭再打开
@@ -565,10 +568,14 @@ namespace MC40CR
                                 login.Uart_Open = true;
                             }
                         }
+                        homepage.para.baud = this.homepage.m_serialPort.BaudRate;// 打开成功才记下
                     }
                     catch (Exception)
-                    {
-                         MessageBox.Show(homepage.GetString("UARTfailed"));
+                    {// 打开失败：不开始升级，下次开始再重开
+                        fig_update = 0;
+                        update_event = 0;
+                        homepage.para.update_log = false;
+                        MessageBox.Show(homepage.GetString("UARTfailed"));
                     }
                 }
              }
