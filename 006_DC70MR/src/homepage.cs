@@ -278,6 +278,9 @@ namespace DC70MR
 
         // The response from the remote device.
         private static String response = String.Empty;
+        private static Socket connecting; // 发起过连接的套接字：一个套接字只连一次
+        private static bool connect_pending; // connecting 的这次连接还没有结束
+        private static bool receiving; // 当前连接上已挂着接收
 
 
         #region var
@@ -408,19 +411,26 @@ namespace DC70MR
             }
             IPAddress ipAddress = state.ip;
             IPEndPoint remoteEP = new IPEndPoint(state.ip, state.port);
-            try
+            lock (state) // 定时器 t 的线程和界面线程都会调用：一次只发起一个连接，不在连接进行中换掉套接字
             {
-                // 对已连上的套接字，.NET 的 BeginConnect 抛异常（由下面换新套接字重连），Mono 却既不抛也不回调：照 .NET 抛出
-                if (state.workSocket.Connected) throw new SocketException(10056);
-                state.workSocket.BeginConnect(remoteEP,
-                                    new AsyncCallback(ConnectCallback), state.workSocket);
-            }
-            catch (Exception e)
-            {
-                state.workSocket.Close();
-                state.workSocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream, ProtocolType.Tcp);
-                //查找模块失败!
-                Console.WriteLine(e.ToString());
+                if (login.Network_Open || connect_pending && connecting == state.workSocket) return;
+                try
+                {
+                    // 已连上或连过的套接字不再用来连接（.NET 对已连上的抛异常，Mono 对两者都既不抛也不回调）：抛出，由下面换新套接字重连
+                    if (state.workSocket.Connected || connecting == state.workSocket) throw new SocketException(10056);
+                    connecting = state.workSocket;
+                    connect_pending = true;
+                    state.workSocket.BeginConnect(remoteEP,
+                                        new AsyncCallback(ConnectCallback), state.workSocket);
+                }
+                catch (Exception e)
+                {
+                    connect_pending = false;
+                    state.workSocket.Close();
+                    state.workSocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream, ProtocolType.Tcp);
+                    //查找模块失败!
+                    Console.WriteLine(e.ToString());
+                }
             }
         }
         private void ConnectCallback(IAsyncResult ar)
@@ -434,21 +444,25 @@ namespace DC70MR
             catch (Exception e)
             {
                 login.Network_Open = false;
+                lock (state) { if (connecting == client) connect_pending = false; } // 这次连接已结束，下次换新套接字再连
                 Console.WriteLine(e.ToString());
                 return;
             }
             Console.WriteLine("Socket connected to {0}",client.RemoteEndPoint.ToString());
             // Signal that the connection has been made.
             connectDone.Set();
+            receiving = false; // 新的连接上还没有挂接收
             login.Network_Open = true;
-            // 不在套接字回调线程里启用 check_Network_timer：在 .NET 下这样启用的界面定时器从不走，
-            // 在 Mono 下它会走，其 Poll(-1) 在界面线程上等数据，而请求正由界面线程发出，界面就卡死了
+            lock (state) { if (connecting == client) connect_pending = false; }
+            // 不在套接字回调线程里启用 check_Network_timer：在 .NET 下这样启用的界面定时器从不走（Mono 下却会走）
         }
         private void Receive(Socket client)
         {
+            if (receiving) return; // 接收已挂上：ReceiveCallback 收到数据后自己再挂，不在同一缓冲区上叠挂
             try
             {
                 client.BeginReceive(state.receive_buffer, 0, state.receive_buffer.Length, 0,new AsyncCallback(ReceiveCallback), state);
+                receiving = true;
             }
             catch (Exception e)
             {
@@ -791,6 +805,7 @@ namespace DC70MR
                     }
                     // Signal that all bytes have been received.
                     receiveDone.Set();
+                    login.Network_Open = false; // 服务端已关闭连接，此后不再挂接收：置断开，由后台周期重连
                 }
             }
             catch (Exception e)
@@ -814,18 +829,19 @@ namespace DC70MR
         }
         private void check_Network_timer_Tick(object sender, EventArgs e)
         {
-            byte[] bytes = new byte[32 * 10];
             if (state.workSocket != null)
             {
-                if (state.workSocket.Poll(-1, SelectMode.SelectRead))
+                // 不等数据（界面线程不阻塞）；只看可读的字节数，不取走 ReceiveCallback 的应答
+                if (state.workSocket.Poll(0, SelectMode.SelectRead))
                 {
-                    int count = state.workSocket.Receive(bytes); // 在服务端未监听的时候 count为0
-                    if (!state.workSocket.Connected)
+                    int count = state.workSocket.Available; // 服务端关闭连接时可读而 count为0
+                    if (count == 0)
                     {
-                        IPAddress ipAddress = state.ip;
-                        IPEndPoint remoteEP = new IPEndPoint(ipAddress, state.port);
+                        // 断开的旧套接字不能再连：像 com 一样换新套接字，由 StartClient 异步重连
+                        state.workSocket.Close();
+                        state.workSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                         login.Network_Open = false;
-                        state.workSocket.Connect(remoteEP);
+                        StartClient();
                     }
                 }
             }

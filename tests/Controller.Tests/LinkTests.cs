@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -177,6 +178,53 @@ namespace Controller.Tests
                 Assert.Equal(0, homepage.para.error_cnt);
                 Assert.Equal(0x1234, homepage.para.Rx_data[0, 0]);
                 Release(hp);
+            }
+        }
+
+        // 网口连着、站点轮询多个周期：只挂着一个接收（关掉套接字时只结束一个）；
+        // 控制器断电再上电：链路自己回来，站点又读到控制器的新值
+        [Fact]
+        public void Network_KeepsOneReceivePending_AndComesBackAfterControllerRestart()
+        {
+            string run = "/tmp/linktests-restart";
+            int hid = FreePort(), tcp = FreePort();
+            Script(run, "/dev/ttyUSB3", hid, tcp, "--set 0x1005=4321");
+            var output = Console.Out;
+            try
+            {
+                using (var hp = Open())
+                {
+                    homepage.para.form_class = 1;
+                    Choose(hp, "net", "", tcp);
+                    Assert.True(Wait(() => homepage.para.conect && homepage.para.flag_rd_finish));
+                    homepage.store[1].form_class = 1;
+                    homepage.store[1].addr_com = 16;
+                    homepage.store[1].cmd = 1;
+                    homepage.store[1].conect = false;
+                    variable.send_index = 1;
+                    variable.index = 1;
+                    Assert.True(Wait(() => homepage.store[1].conect && homepage.store[1].Rx_status[5] == 4321));
+                    Script(run, "/dev/ttyUSB3", hid, tcp, "stop");
+                    Assert.True(Wait(() => !login.Network_Open));
+                    Script(run, "/dev/ttyUSB3", hid, tcp, "--set 0x1005=1234");
+                    Assert.True(Wait(() => homepage.store[1].conect && homepage.store[1].Rx_status[5] == 1234));
+                    for (var t = DateTime.Now; DateTime.Now - t < TimeSpan.FromSeconds(3);) Application.DoEvents();
+                    var log = new StringWriter();
+                    Console.SetOut(TextWriter.Synchronized(log));   // 每个结束的接收在 ReceiveCallback 里打印一次异常
+                    homepage.stop_backwork = true;
+                    Assert.True(Wait(() => !hp.backgroundWorker.IsBusy));
+                    homepage.state.workSocket.Close();
+                    for (var t = DateTime.Now; DateTime.Now - t < TimeSpan.FromSeconds(1);) Application.DoEvents();
+                    Console.SetOut(output);
+                    Assert.Single(Regex.Matches(log.ToString(), "at DC70MR.homepage.ReceiveCallback"));
+                    Release(hp);
+                }
+            }
+            finally
+            {
+                Console.SetOut(output);
+                variable.index = 0;
+                Script(run, "/dev/ttyUSB3", hid, tcp, "stop all");
             }
         }
     }
