@@ -1448,6 +1448,7 @@ namespace DC102D
             if (m_serialPort.IsOpen == false)
                 return;
 
+            error = 0; // 每次读取重新判断（同 USB 的 usb_DataReceived）
             index1 = m_serialPort.Read(Rx_Buffer_uart, 0, Math.Min(m_serialPort.BytesToRead, Rx_Buffer_uart.Length));
 
             if (para.update_log == true)

@@ -566,6 +566,7 @@ namespace DC70MR
                     }
                     #endregion
                     #region DC7X
+                    error = 0; // 每个应答重新判断（同 USB 的 usb_DataReceived）
                     if (!login.Network_Open)
                     {
                         error = 1;
@@ -2928,6 +2929,7 @@ namespace DC70MR
             int len;
             int count;
             if (!m_serialPort.IsOpen) return;
+            error = 0; // 每次读取重新判断（同 USB 的 usb_DataReceived）
             len = m_serialPort.Read(Rx_Buffer_uart, 0, m_serialPort.BytesToRead);
             if (para.update_log)
             {

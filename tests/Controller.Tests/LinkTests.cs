@@ -143,41 +143,75 @@ namespace Controller.Tests
             }
         }
 
-        // CRC 不对的应答（USB 报告）不收下，记一次错误；对的应答收下
-        [Fact]
-        public void CorruptedReply_IsCountedAsAnError()
+        // CRC 不对的应答（USB 报告、串口）不收下，只记这一次错误；之后对的应答收下，不再按错误处理
+        [Theory]
+        [InlineData("usb")]
+        [InlineData("uart")]
+        public void CorruptedReply_IsCountedAsAnError(string link)
         {
-            using (var hp = new homepage())
+            string run = "/tmp/linktests-crc";
+            if (link == "uart")
             {
-                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-                Action<byte[]> receive = frame =>
+                Script(run, "/dev/ttyUSB4", FreePort(), FreePort(), "");
+                Script(run, "/dev/ttyUSB4", 0, 0, "stop");   // 只留串口对，测试自己当控制器
+            }
+            try
+            {
+                using (var hp = new homepage())
+                using (var device = link == "uart" ? new FileStream(run + "/tty", FileMode.Open, FileAccess.Write) : null)
                 {
-                    typeof(homepage).GetMethod("usb_DataReceived", flags).Invoke(hp, new object[] { null, new DC100MR.report(0, frame) });
-                    typeof(homepage).GetMethod("receive_usb", flags).Invoke(hp, null);
-                };
-                login.USB_Open = true;
-                typeof(homepage).GetField("flag_config", flags).SetValue(hp, 1);
-                homepage.para.conect = true;
-                homepage.para.error_log = true;
-                homepage.para.error_cnt = 0;
-                homepage.para.cmd = 1;
-                homepage.para.index = 0;
-                homepage.para.index_cnt = 0;
-                homepage.para.index_num = 2;
-                homepage.para.Rx_data[0, 0] = 0;
-                byte[] frame = { 16, 0x30, 2, 0x12, 0x34, 0, 0 };   // 读参数块的应答：一个寄存器 0x1234
-                int crc = homepage.Module_crc_16(frame, 5);
-                frame[5] = (byte)(crc >> 8);
-                frame[6] = (byte)crc;
-                frame[4] ^= 0x01;
-                receive(frame);
-                Assert.Equal(1, homepage.para.error_cnt);
-                Assert.Equal(0, homepage.para.index_cnt);
-                frame[4] ^= 0x01;
-                receive(frame);
-                Assert.Equal(0, homepage.para.error_cnt);
-                Assert.Equal(0x1234, homepage.para.Rx_data[0, 0]);
-                Release(hp);
+                    var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                    if (link == "uart")
+                    {
+                        hp.m_serialPort.PortName = "/dev/ttyUSB4";
+                        hp.m_serialPort.Open();
+                    }
+                    Action<byte[]> receive = frame =>
+                    {
+                        if (link == "usb")
+                        {
+                            typeof(homepage).GetMethod("usb_DataReceived", flags).Invoke(hp, new object[] { null, new DC100MR.report(0, frame) });
+                            typeof(homepage).GetMethod("receive_usb", flags).Invoke(hp, null);
+                            return;
+                        }
+                        device.Write(frame, 0, frame.Length);
+                        device.Flush();
+                        Assert.True(Wait(() => hp.m_serialPort.BytesToRead == frame.Length));
+                        typeof(homepage).GetMethod("receive_uart", flags).Invoke(hp, null);
+                    };
+                    login.USB_Open = link == "usb";
+                    login.Uart_Open = link == "uart";
+                    typeof(homepage).GetField("flag_config", flags).SetValue(hp, 1);
+                    homepage.para.conect = true;
+                    homepage.para.error_log = true;
+                    homepage.para.error_cnt = 0;
+                    homepage.para.cmd = 1;
+                    homepage.para.index = 0;
+                    homepage.para.index_cnt = 0;
+                    homepage.para.index_num = 3;
+                    homepage.para.Rx_data[0, 0] = 0;
+                    homepage.para.Rx_data[1, 0] = 0;
+                    byte[] frame = { 16, 0x30, 2, 0x12, 0x34, 0, 0 };   // 读参数块的应答：一个寄存器 0x1234
+                    int crc = homepage.Module_crc_16(frame, 5);
+                    frame[5] = (byte)(crc >> 8);
+                    frame[6] = (byte)crc;
+                    frame[4] ^= 0x01;
+                    receive(frame);
+                    Assert.Equal(1, homepage.para.error_cnt);
+                    Assert.Equal(0, homepage.para.index_cnt);
+                    frame[4] ^= 0x01;
+                    receive(frame);
+                    Assert.Equal(0, homepage.para.error_cnt);
+                    Assert.Equal(0x1234, homepage.para.Rx_data[0, 0]);
+                    receive(frame);
+                    Assert.Equal(0, homepage.para.error_cnt);
+                    Assert.Equal(0x1234, homepage.para.Rx_data[1, 0]);
+                    Release(hp);
+                }
+            }
+            finally
+            {
+                if (link == "uart") Script(run, "/dev/ttyUSB4", 0, 0, "stop all");
             }
         }
 
