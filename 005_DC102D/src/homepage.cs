@@ -1467,7 +1467,7 @@ namespace DC102D
                         update_Page.update_event = 2;
                         update_Page.resend = false;
                         update_Page.g++;
-                        update_Page.progressBar1.Value = update_Page.g_usb;
+                        update_Page.progressBar1.Value = update_Page.g;
                         para.error_cnt = 0;
                     }
                     else

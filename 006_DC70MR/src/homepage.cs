@@ -1167,7 +1167,7 @@ namespace DC70MR
                                         state.sennd_buffer[k++] = (byte)(store[variable.send_index].Tx_status[i] >> 8);
                                         state.sennd_buffer[k++] = (byte)(store[variable.send_index].Tx_status[i] & 0xff);
                                     }
-                                    Send(state.workSocket, state.sennd_buffer, (byte)(13 + store[variable.send_index].Tx_num * 2));
+                                    Send(state.workSocket, state.sennd_buffer, 13 + store[variable.send_index].Tx_num * 2);
                                     break;
                                 case 3: //读取历史记录
                                     int addr = 0X2000 + history_number * store[variable.send_index].index_cnt;
@@ -2947,7 +2947,7 @@ namespace DC70MR
                         update_Page.update_event = 2;
                         update_Page.resend = false;
                         update_Page.g++;
-                        update_Page.progressBar1.Value = update_Page.g_usb;
+                        update_Page.progressBar1.Value = update_Page.g;
                         para.error_cnt = 0;
                     }
                     else
@@ -3310,7 +3310,7 @@ namespace DC70MR
                             update_Page.update_event = 2;
                             update_Page.resend = false;
                             update_Page.g++;
-                            update_Page.progressBar1.Value = update_Page.g_usb;
+                            update_Page.progressBar1.Value = update_Page.g;
                             para.error_cnt = 0;
                         }
                         else
