@@ -25,17 +25,23 @@ namespace DC70MR
             // Only GZip is decoded; a deflate-encoded reply would come back as raw bytes.
             request.AutomaticDecompression = DecompressionMethods.GZip;
             HttpWebResponse myResponse = (HttpWebResponse)request.GetResponse();
-            Stream stream = myResponse.GetResponseStream();
-            StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-            string srt = reader.ReadToEnd();
-            reader.Close();
-            stream.Close();
-            if (myResponse != null)
-                myResponse.Close();
-            // Abort after reading releases the connection since KeepAlive is off.
-            if (request != null)
-                request.Abort();
-            return srt;
+            try
+            {
+                Stream stream = myResponse.GetResponseStream();
+                StreamReader reader = new StreamReader(stream, Encoding.UTF8);
+                string srt = reader.ReadToEnd();
+                reader.Close();
+                stream.Close();
+                return srt;
+            }
+            finally // 讀取中斷線也關閉回應與連線
+            {
+                if (myResponse != null)
+                    myResponse.Close();
+                // Abort after reading releases the connection since KeepAlive is off.
+                if (request != null)
+                    request.Abort();
+            }
         }
 
         /// <summary>
@@ -60,24 +66,29 @@ namespace DC70MR
             hwrPost.ContentLength = bytes.Length;
             //取得送出資料的資料流，打開資料流並填入資料
             Stream stream = hwrPost.GetRequestStream();
-            stream.Write(bytes, 0, bytes.Length);
-            //宣告Http回應的指標
-            HttpWebResponse WebRespons = (HttpWebResponse)hwrPost.GetResponse();
-            //宣告回應支取Stream
-            StreamReader r = new StreamReader(WebRespons.GetResponseStream(), Encoding.UTF8);
-            string result = r.ReadToEnd();
-            //關閉Stream
-            r.Close();
-            // The request stream is closed only after the response is read; an exception before
-            // this leaves it open.
-            stream.Close();
-            //關閉Http回應
-            if (WebRespons != null)
-                WebRespons.Close();
-            //關閉Http連線
-            if (hwrPost != null)
-                hwrPost.Abort();
-            return result;
+            HttpWebResponse WebRespons = null;
+            try
+            {
+                stream.Write(bytes, 0, bytes.Length);
+                //宣告Http回應的指標
+                WebRespons = (HttpWebResponse)hwrPost.GetResponse();
+                //宣告回應支取Stream
+                StreamReader r = new StreamReader(WebRespons.GetResponseStream(), Encoding.UTF8);
+                string result = r.ReadToEnd();
+                //關閉Stream
+                r.Close();
+                return result;
+            }
+            finally // GetResponse 拋出（伺服器回錯誤狀態）時也關閉資料流與連線
+            {
+                stream.Close();
+                //關閉Http回應
+                if (WebRespons != null)
+                    WebRespons.Close();
+                //關閉Http連線
+                if (hwrPost != null)
+                    hwrPost.Abort();
+            }
             #endregion
         }
     }
