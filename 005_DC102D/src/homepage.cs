@@ -1448,6 +1448,7 @@ namespace DC102D
             if (m_serialPort.IsOpen == false)
                 return;
 
+            error = 0; // 每次读取重新判断（同 USB 的 usb_DataReceived）
             index1 = m_serialPort.Read(Rx_Buffer_uart, 0, Math.Min(m_serialPort.BytesToRead, Rx_Buffer_uart.Length));
 
             if (para.update_log == true)
@@ -1466,7 +1467,7 @@ namespace DC102D
                         update_Page.update_event = 2;
                         update_Page.resend = false;
                         update_Page.g++;
-                        update_Page.progressBar1.Value = update_Page.g_usb;
+                        update_Page.progressBar1.Value = update_Page.g;
                         para.error_cnt = 0;
                     }
                     else
