@@ -157,6 +157,8 @@ namespace Controller.Tests
             try
             {
                 controller.StandardOutput.ReadLine();   // controller ready
+                homepage.stop_backwork = true;   // 像刚启动：先前测试留下的主窗口后台线程停下
+                for (var t0 = DateTime.Now; DateTime.Now - t0 < TimeSpan.FromSeconds(1);) Application.DoEvents();
                 homepage.state.ip = IPAddress.Loopback;
                 homepage.state.port = port;
                 homepage.admin_en = 2;
