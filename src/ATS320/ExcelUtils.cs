@@ -60,16 +60,16 @@ namespace ATS320
                 if (sheet.Dimension == null) return sheetData; // 空表没有 Dimension，返回空列表
                 for (var col = 1; col <= sheet.Dimension.End.Column; col++)
                 {
-                    var dataRow = new List<object>();
+                    var dataColumn = new List<object>();
 
                     for (var row = 1; row <= sheet.Dimension.End.Row; row++)
                     {
                         var rowCell = sheet.Cells[row, col];
 
-                        dataRow.Add(rowCell == null ? null : rowCell.Value);
+                        dataColumn.Add(rowCell == null ? null : rowCell.Value);
                     }
 
-                    sheetData.Add(dataRow);
+                    sheetData.Add(dataColumn);
                 }
 
                 return sheetData;
