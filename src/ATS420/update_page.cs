@@ -98,7 +98,7 @@ namespace ATS420
 
         private void button1_Click(object sender, EventArgs e)
         {
-            CommConfigForm com = new CommConfigForm(this.homepage);
+            com com = new com(this.homepage);
             com.ShowDialog();
         }
 
@@ -645,7 +645,7 @@ namespace ATS420
             // With no port open, this shows the connection settings instead of starting.
             if (!login.Uart_Open && !login.USB_Open)
             {
-                CommConfigForm com = new CommConfigForm(this.homepage);
+                com com = new com(this.homepage);
                 com.ShowDialog();
             }
             else if (size == 0)
