@@ -309,7 +309,7 @@ namespace ATS420
                     this.label2.Text = homepage.GetString("Upgrading");
                     // Layout: SOH, block number low byte, its ones' complement, bag_number data
                     // bytes, CRC high byte first. Chunk 300 gives 0x2C and 0xD3.
-                    Tx_buffer_usb[0] = 1;
+                    Tx_buffer_usb[0] = StartOfHeader;
                     Tx_buffer_usb[1] = (byte)this.g_usb;
                     Tx_buffer_usb[2] = (byte)~(g_usb);
 
@@ -327,7 +327,7 @@ namespace ATS420
                     break;
 
                 case 3:
-                    Tx_buffer_usb[0] = 1;
+                    Tx_buffer_usb[0] = StartOfHeader;
                     Tx_buffer_usb[1] = (byte)this.g_usb;
                     Tx_buffer_usb[2] = (byte)~(g_usb);
 
@@ -348,14 +348,14 @@ namespace ATS420
 
                 case 4:
                     // Only byte 0 changes. The rest of the report still holds the previous frame.
-                    Tx_buffer_usb[0] = 4;
+                    Tx_buffer_usb[0] = EndOfTransmission;
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
                     break;
 
                 case 5:
                     // The final block is numbered 0 and carries all-zero data.
-                    Tx_buffer_usb[0] = 1;
+                    Tx_buffer_usb[0] = StartOfHeader;
                     Tx_buffer_usb[1] = 0;
                     Tx_buffer_usb[2] = 255;
                     for (i = 0; i < bag_number; i++)
@@ -414,7 +414,7 @@ namespace ATS420
                 case StartOfHeader:
                     string filesize = this.size.ToString();
                     char[] strchar = filesize.ToCharArray();
-                    this.Tx_buffer[0] = 1;
+                    this.Tx_buffer[0] = StartOfHeader;
                     this.Tx_buffer[1] = 0x00;
                     this.Tx_buffer[2] = 255;
                     this.Tx_buffer[3] = 0;
@@ -446,7 +446,7 @@ namespace ATS420
 
                     this.timer_updata_uart.Interval = 200;
                     this.label2.Text = homepage.GetString("Upgrading");
-                    Tx_buffer[0] = 1;
+                    Tx_buffer[0] = StartOfHeader;
                     Tx_buffer[1] = (byte)this.chunkIndex;
                     Tx_buffer[2] = (byte)~(chunkIndex);
                    
@@ -461,7 +461,7 @@ namespace ATS420
                     break;
 
                 case 3:
-                    Tx_buffer[0] = 1;
+                    Tx_buffer[0] = StartOfHeader;
                     Tx_buffer[1] = (byte)this.chunkIndex;
                     Tx_buffer[2] = (byte)~(chunkIndex);
                    
@@ -477,13 +477,13 @@ namespace ATS420
                     break;
 
                 case 4:
-                    Tx_buffer[0] = 4;
+                    Tx_buffer[0] = EndOfTransmission;
                     // End-of-transmission is one byte on the serial line.
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, 1);
                     break;
 
                 case 5:
-                    Tx_buffer[0] = 1;
+                    Tx_buffer[0] = StartOfHeader;
                     Tx_buffer[1] = 0;
                     Tx_buffer[2] = 255;
                     for (i = 0; i < bag_number; i++)
@@ -561,7 +561,7 @@ namespace ATS420
                             this.error_uart = 1;
                         }
                     }
-                    else if ((buffer[0] == Acknowledge) && (buffer[1] == 0x43))
+                    else if ((buffer[0] == Acknowledge) && (buffer[1] == CrcRequest))
                     {
                         this.update_event = 5;
                         this.resend = false;
