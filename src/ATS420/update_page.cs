@@ -232,7 +232,7 @@ namespace ATS420
             {
                 return;
             }
-            int strtemp;
+            int crc;
             int k;
             string filesize = this.size.ToString();
             char[] strchar = filesize.ToCharArray();
@@ -252,9 +252,9 @@ namespace ATS420
                 Tx_buffer_usb[5] = 0;
 
                 // CRC over bytes 0–5, stored high byte first at bytes 6 and 7.
-                strtemp = homepage.Module_crc_16(Tx_buffer_usb, 6);
-                Tx_buffer_usb[6] = (byte)(strtemp >> 8);
-                Tx_buffer_usb[7] = (byte)(strtemp & 0xff);
+                crc = homepage.Module_crc_16(Tx_buffer_usb, 6);
+                Tx_buffer_usb[6] = (byte)(crc >> 8);
+                Tx_buffer_usb[7] = (byte)(crc & 0xff);
 
                 reportObj = new report(0, Tx_buffer_usb);
                 this.homepage.usbHid.Write(reportObj);
@@ -283,9 +283,9 @@ namespace ATS420
                     {
                         Tx_buffer_usb[4 + strchar.Length + k] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
 
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
@@ -319,9 +319,9 @@ namespace ATS420
                         // here. Bytes past the file end are whatever buffer already holds.
                         Tx_buffer_usb[3 + i] = buffer[((this.g_usb - 1) * bag_number) + i];
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
                     break;
@@ -338,9 +338,9 @@ namespace ATS420
                         Tx_buffer_usb[3 + i] = buffer[this.j];
                         this.j++;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
 
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
@@ -362,9 +362,9 @@ namespace ATS420
                     {
                         Tx_buffer_usb[3 + i] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
                     reportObj = new report(0, Tx_buffer_usb);
                     this.label2.Text = this.homepage.GetString("UpgradeComplete");
 
@@ -390,7 +390,7 @@ namespace ATS420
         }
         private void Send_Pag_uart()
         {
-            int strtemp;
+            int crc;
             int i;
             if (!read_number)
             {
@@ -401,9 +401,9 @@ namespace ATS420
                 Tx_buffer[4] = 0x04;
                 Tx_buffer[5] = 0;
 
-                strtemp = homepage.Module_crc_16(Tx_buffer, 6);
-                Tx_buffer[6] = (byte)(strtemp >> 8);
-                Tx_buffer[7] = (byte)(strtemp & 0xff);
+                crc = homepage.Module_crc_16(Tx_buffer, 6);
+                Tx_buffer[6] = (byte)(crc >> 8);
+                Tx_buffer[7] = (byte)(crc & 0xff);
 
                 this.homepage.m_serialPort.Write(Tx_buffer, 0, 8);
                 return;
@@ -427,9 +427,9 @@ namespace ATS420
                     {
                         Tx_buffer[4 + strchar.Length + k] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     chunkCount = (int)(this.size / bag_number);
                     remainder = (int)(this.size % bag_number);
@@ -454,9 +454,9 @@ namespace ATS420
                     {
                         Tx_buffer[3 + i] = buffer[((this.chunkIndex - 1) * bag_number) + i];
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     break;
 
@@ -470,9 +470,9 @@ namespace ATS420
                         Tx_buffer[3 + i] = buffer[this.j];
                         this.j++;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     break;
 
@@ -490,9 +490,9 @@ namespace ATS420
                     {
                         Tx_buffer[3 + i] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     this.label2.Text = homepage.GetString("UpgradeComplete");
                     this.progressBar1.Value = this.chunkCount;
