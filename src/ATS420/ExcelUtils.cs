@@ -185,8 +185,6 @@ namespace ATS420
             using (OleDbDataAdapter myCommand = new OleDbDataAdapter("select * from [Sheet1$]", connectionString))
             {
                 ole_conn.Open();
-                // The comment notes that filling without a table name raised a "table not found"
-                // error.
                 dtExcel.TableName = "gbPatientInfo"; //设置插入数据表，如果不设置，跑出的异常为"找不到表"
                 myCommand.Fill(dtExcel);
                 ole_conn.Close();
