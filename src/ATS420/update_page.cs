@@ -98,7 +98,7 @@ namespace ATS420
 
         private void button1_Click(object sender, EventArgs e)
         {
-            CommConfigForm com = new CommConfigForm(this.homepage);
+            com com = new com(this.homepage);
             com.ShowDialog();
         }
 
@@ -232,7 +232,7 @@ namespace ATS420
             {
                 return;
             }
-            int strtemp;
+            int crc;
             int k;
             string filesize = this.size.ToString();
             char[] strchar = filesize.ToCharArray();
@@ -252,9 +252,9 @@ namespace ATS420
                 Tx_buffer_usb[5] = 0;
 
                 // CRC over bytes 0–5, stored high byte first at bytes 6 and 7.
-                strtemp = homepage.Module_crc_16(Tx_buffer_usb, 6);
-                Tx_buffer_usb[6] = (byte)(strtemp >> 8);
-                Tx_buffer_usb[7] = (byte)(strtemp & 0xff);
+                crc = homepage.Module_crc_16(Tx_buffer_usb, 6);
+                Tx_buffer_usb[6] = (byte)(crc >> 8);
+                Tx_buffer_usb[7] = (byte)(crc & 0xff);
 
                 reportObj = new report(0, Tx_buffer_usb);
                 this.homepage.usbHid.Write(reportObj);
@@ -283,9 +283,9 @@ namespace ATS420
                     {
                         Tx_buffer_usb[4 + strchar.Length + k] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
 
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
@@ -309,7 +309,7 @@ namespace ATS420
                     this.label2.Text = homepage.GetString("Upgrading");
                     // Layout: SOH, block number low byte, its ones' complement, bag_number data
                     // bytes, CRC high byte first. Chunk 300 gives 0x2C and 0xD3.
-                    Tx_buffer_usb[0] = 1;
+                    Tx_buffer_usb[0] = StartOfHeader;
                     Tx_buffer_usb[1] = (byte)this.g_usb;
                     Tx_buffer_usb[2] = (byte)~(g_usb);
 
@@ -319,15 +319,15 @@ namespace ATS420
                         // here. Bytes past the file end are whatever buffer already holds.
                         Tx_buffer_usb[3 + i] = buffer[((this.g_usb - 1) * bag_number) + i];
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
                     break;
 
                 case 3:
-                    Tx_buffer_usb[0] = 1;
+                    Tx_buffer_usb[0] = StartOfHeader;
                     Tx_buffer_usb[1] = (byte)this.g_usb;
                     Tx_buffer_usb[2] = (byte)~(g_usb);
 
@@ -338,9 +338,9 @@ namespace ATS420
                         Tx_buffer_usb[3 + i] = buffer[this.j];
                         this.j++;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
 
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
@@ -348,23 +348,23 @@ namespace ATS420
 
                 case 4:
                     // Only byte 0 changes. The rest of the report still holds the previous frame.
-                    Tx_buffer_usb[0] = 4;
+                    Tx_buffer_usb[0] = EndOfTransmission;
                     reportObj = new report(0, Tx_buffer_usb);
                     this.homepage.usbHid.Write(reportObj);
                     break;
 
                 case 5:
                     // The final block is numbered 0 and carries all-zero data.
-                    Tx_buffer_usb[0] = 1;
+                    Tx_buffer_usb[0] = StartOfHeader;
                     Tx_buffer_usb[1] = 0;
                     Tx_buffer_usb[2] = 255;
                     for (i = 0; i < bag_number; i++)
                     {
                         Tx_buffer_usb[3 + i] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
-                    Tx_buffer_usb[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer_usb[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer_usb, bag_number + 3);
+                    Tx_buffer_usb[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer_usb[bag_number + 4] = (byte)(crc & 0xff);
                     reportObj = new report(0, Tx_buffer_usb);
                     this.label2.Text = this.homepage.GetString("UpgradeComplete");
 
@@ -390,7 +390,7 @@ namespace ATS420
         }
         private void Send_Pag_uart()
         {
-            int strtemp;
+            int crc;
             int i;
             if (!read_number)
             {
@@ -401,9 +401,9 @@ namespace ATS420
                 Tx_buffer[4] = 0x04;
                 Tx_buffer[5] = 0;
 
-                strtemp = homepage.Module_crc_16(Tx_buffer, 6);
-                Tx_buffer[6] = (byte)(strtemp >> 8);
-                Tx_buffer[7] = (byte)(strtemp & 0xff);
+                crc = homepage.Module_crc_16(Tx_buffer, 6);
+                Tx_buffer[6] = (byte)(crc >> 8);
+                Tx_buffer[7] = (byte)(crc & 0xff);
 
                 this.homepage.m_serialPort.Write(Tx_buffer, 0, 8);
                 return;
@@ -414,7 +414,7 @@ namespace ATS420
                 case StartOfHeader:
                     string filesize = this.size.ToString();
                     char[] strchar = filesize.ToCharArray();
-                    this.Tx_buffer[0] = 1;
+                    this.Tx_buffer[0] = StartOfHeader;
                     this.Tx_buffer[1] = 0x00;
                     this.Tx_buffer[2] = 255;
                     this.Tx_buffer[3] = 0;
@@ -427,9 +427,9 @@ namespace ATS420
                     {
                         Tx_buffer[4 + strchar.Length + k] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     chunkCount = (int)(this.size / bag_number);
                     remainder = (int)(this.size % bag_number);
@@ -446,7 +446,7 @@ namespace ATS420
 
                     this.timer_updata_uart.Interval = 200;
                     this.label2.Text = homepage.GetString("Upgrading");
-                    Tx_buffer[0] = 1;
+                    Tx_buffer[0] = StartOfHeader;
                     Tx_buffer[1] = (byte)this.chunkIndex;
                     Tx_buffer[2] = (byte)~(chunkIndex);
                    
@@ -454,14 +454,14 @@ namespace ATS420
                     {
                         Tx_buffer[3 + i] = buffer[((this.chunkIndex - 1) * bag_number) + i];
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     break;
 
                 case 3:
-                    Tx_buffer[0] = 1;
+                    Tx_buffer[0] = StartOfHeader;
                     Tx_buffer[1] = (byte)this.chunkIndex;
                     Tx_buffer[2] = (byte)~(chunkIndex);
                    
@@ -470,29 +470,29 @@ namespace ATS420
                         Tx_buffer[3 + i] = buffer[this.j];
                         this.j++;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     break;
 
                 case 4:
-                    Tx_buffer[0] = 4;
+                    Tx_buffer[0] = EndOfTransmission;
                     // End-of-transmission is one byte on the serial line.
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, 1);
                     break;
 
                 case 5:
-                    Tx_buffer[0] = 1;
+                    Tx_buffer[0] = StartOfHeader;
                     Tx_buffer[1] = 0;
                     Tx_buffer[2] = 255;
                     for (i = 0; i < bag_number; i++)
                     {
                         Tx_buffer[3 + i] = 0;
                     }
-                    strtemp = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
-                    Tx_buffer[bag_number + 3] = (byte)(strtemp >> 8);
-                    Tx_buffer[bag_number + 4] = (byte)(strtemp & 0xff);
+                    crc = homepage.Module_crc_16(Tx_buffer, bag_number + 3);
+                    Tx_buffer[bag_number + 3] = (byte)(crc >> 8);
+                    Tx_buffer[bag_number + 4] = (byte)(crc & 0xff);
                     this.homepage.m_serialPort.Write(Tx_buffer, 0, bag_number + 5);
                     this.label2.Text = homepage.GetString("UpgradeComplete");
                     this.progressBar1.Value = this.chunkCount;
@@ -561,7 +561,7 @@ namespace ATS420
                             this.error_uart = 1;
                         }
                     }
-                    else if ((buffer[0] == Acknowledge) && (buffer[1] == 0x43))
+                    else if ((buffer[0] == Acknowledge) && (buffer[1] == CrcRequest))
                     {
                         this.update_event = 5;
                         this.resend = false;
@@ -645,7 +645,7 @@ namespace ATS420
             // With no port open, this shows the connection settings instead of starting.
             if (!login.Uart_Open && !login.USB_Open)
             {
-                CommConfigForm com = new CommConfigForm(this.homepage);
+                com com = new com(this.homepage);
                 com.ShowDialog();
             }
             else if (size == 0)
