@@ -61,7 +61,7 @@ namespace DC100MR
         }
 
         /// <summary>
-        /// This handler is not hooked up anywhere in the code shown.
+        /// This handler is not hooked up anywhere.
         /// </summary>
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
