@@ -84,8 +84,8 @@ namespace DC100MR
 
         private void button1_Click(object sender, EventArgs e)
         {//端口
-            com update = new com(this.homepage);
-            update.ShowDialog();
+            com com = new com(this.homepage);
+            com.ShowDialog();
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -650,8 +650,8 @@ namespace DC100MR
             if (login.Uart_Open == false && login.Uart_choose == true || login.USB_Open == false && login.Usb_choose == true
                 || login.Network_Open == false && login.Network_choose == true)
             {
-                com update = new com(this.homepage);
-                update.ShowDialog();
+                com com = new com(this.homepage);
+                com.ShowDialog();
                 return;
             }
             else if (size == 0)//未载入文件
