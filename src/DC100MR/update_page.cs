@@ -90,12 +90,12 @@ namespace DC100MR
 
         private void button2_Click(object sender, EventArgs e)
         {//载入文件
-            string t = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            string seting_patch = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             string fname = "";
             // Filter entries come in description|pattern pairs. The first pair, all files, is the
             // default.
             openFileDialog.Filter = "*.*|*.*|bin|*.bin"; //设置文件类型
-            openFileDialog.InitialDirectory = t + "user data";
+            openFileDialog.InitialDirectory = seting_patch + "user data";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 fname = openFileDialog.FileName.Trim();
