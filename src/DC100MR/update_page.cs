@@ -210,8 +210,7 @@ namespace DC100MR
             int i;
             byte[] SendPack = new byte[500];
             int c;
-            string str = size.ToString();
-            char[] ch = str.ToCharArray();
+            char[] ch = size.ToString().ToCharArray();
             int m = 0;
 
             homepage.received_network = false;
@@ -362,8 +361,7 @@ namespace DC100MR
             int i;
             byte[] SendPack = new byte[2000];
             int c;
-            string str = size.ToString();
-            char[] ch = str.ToCharArray();
+            char[] ch = size.ToString().ToCharArray();
             int m = 0;
 
             homepage.received_usb = false;
@@ -505,8 +503,7 @@ namespace DC100MR
             int i;
             uint c;
             int m = 0;
-            string str = size.ToString();
-            char[] ch = str.ToCharArray();
+            char[] ch = size.ToString().ToCharArray();
 
             homepage.received_uart = false;
             switch (update_event)
