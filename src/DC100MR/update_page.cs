@@ -386,8 +386,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027);
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild);
+                    homepage.usbHid.Write(new report(0, SendPack));
 
                     // For example, 3000 bytes gives 2 full blocks plus 952 bytes, so 3 blocks of
                     // 1024.
@@ -416,8 +415,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027); //计算crc，并将crc放在1027，1028
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild2 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild2);
+                    homepage.usbHid.Write(new report(0, SendPack));
 
                     break;
                 case 3: //数据包
@@ -432,13 +430,11 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027);
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild3 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild3);
+                    homepage.usbHid.Write(new report(0, SendPack));
                     break;
                 case 4: //EOT
                     SendPack[0] = EOT;
-                    report rebuild4 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild4);
+                    homepage.usbHid.Write(new report(0, SendPack));
                     break;
                 case 5: //结束包
                     SendPack[0] = SOH;
@@ -451,8 +447,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027); //计算crc，并将crc放在1027，1028
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild5 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild5);
+                    homepage.usbHid.Write(new report(0, SendPack));
                     progressBar1.Value = bag;
                     pictureBox2.Visible = true;
                     timer_succe.Enabled = true;
