@@ -84,18 +84,18 @@ namespace DC100MR
 
         private void button1_Click(object sender, EventArgs e)
         {//端口
-            com update = new com(this.homepage);
-            update.ShowDialog();
+            com com = new com(this.homepage);
+            com.ShowDialog();
         }
 
         private void button2_Click(object sender, EventArgs e)
         {//载入文件
-            string t = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
+            string seting_patch = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             string fname = "";
             // Filter entries come in description|pattern pairs. The first pair, all files, is the
             // default.
             openFileDialog.Filter = "*.*|*.*|bin|*.bin"; //设置文件类型
-            openFileDialog.InitialDirectory = t + "user data";
+            openFileDialog.InitialDirectory = seting_patch + "user data";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 fname = openFileDialog.FileName.Trim();
@@ -210,8 +210,7 @@ namespace DC100MR
             int i;
             byte[] SendPack = new byte[500];
             int c;
-            string str = size.ToString();
-            char[] ch = str.ToCharArray();
+            char[] ch = size.ToString().ToCharArray();
             int m = 0;
 
             homepage.received_network = false;
@@ -362,8 +361,7 @@ namespace DC100MR
             int i;
             byte[] SendPack = new byte[2000];
             int c;
-            string str = size.ToString();
-            char[] ch = str.ToCharArray();
+            char[] ch = size.ToString().ToCharArray();
             int m = 0;
 
             homepage.received_usb = false;
@@ -388,8 +386,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027);
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild);
+                    homepage.usbHid.Write(new report(0, SendPack));
 
                     // For example, 3000 bytes gives 2 full blocks plus 952 bytes, so 3 blocks of
                     // 1024.
@@ -418,8 +415,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027); //计算crc，并将crc放在1027，1028
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild2 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild2);
+                    homepage.usbHid.Write(new report(0, SendPack));
 
                     break;
                 case 3: //数据包
@@ -434,13 +430,11 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027);
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild3 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild3);
+                    homepage.usbHid.Write(new report(0, SendPack));
                     break;
                 case 4: //EOT
                     SendPack[0] = EOT;
-                    report rebuild4 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild4);
+                    homepage.usbHid.Write(new report(0, SendPack));
                     break;
                 case 5: //结束包
                     SendPack[0] = SOH;
@@ -453,8 +447,7 @@ namespace DC100MR
                     crc = homepage.Module_crc_16(SendPack, 1027); //计算crc，并将crc放在1027，1028
                     SendPack[1027] = (byte)(crc >> 8);
                     SendPack[1028] = (byte)(crc & 0xff);
-                    report rebuild5 = new report(0, SendPack);
-                    homepage.usbHid.Write(rebuild5);
+                    homepage.usbHid.Write(new report(0, SendPack));
                     progressBar1.Value = bag;
                     pictureBox2.Visible = true;
                     timer_succe.Enabled = true;
@@ -505,8 +498,7 @@ namespace DC100MR
             int i;
             uint c;
             int m = 0;
-            string str = size.ToString();
-            char[] ch = str.ToCharArray();
+            char[] ch = size.ToString().ToCharArray();
 
             homepage.received_uart = false;
             switch (update_event)
@@ -650,8 +642,8 @@ namespace DC100MR
             if (login.Uart_Open == false && login.Uart_choose == true || login.USB_Open == false && login.Usb_choose == true
                 || login.Network_Open == false && login.Network_choose == true)
             {
-                com update = new com(this.homepage);
-                update.ShowDialog();
+                com com = new com(this.homepage);
+                com.ShowDialog();
                 return;
             }
             else if (size == 0)//未载入文件
