@@ -473,7 +473,7 @@ namespace DC102D
         {
             int i;
             int j;
-            int Temp1 = 0, Temp2 = 0, Temp3 = 0, Temp4 = 0, Temp5 = 0, Temp6 = 0;
+            int year = 0, month = 0, day = 0, hour = 0, minute = 0, second = 0;
 
             homepage.para.hid_tips = false;
             // When both login.Uart_Open and login.USB_Open are set, the com dialog is shown in
@@ -489,7 +489,7 @@ namespace DC102D
                 homepage.para.form_class = (byte)(comboBox1.SelectedIndex + 1);
 
                 DateTime dt;
-                bool d = false;
+                bool time_ok = false;
 
                 try
                 {
@@ -497,31 +497,31 @@ namespace DC102D
                     // example, 2024-03-15 gives 24·512 + 3·32 + 15 = 12399. The time is packed as
                     // hour·100 + minute, so 14:07 gives 1407. Seconds are read but not sent.
                     dt = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd"));
-                    Temp1 = dt.Year;
-                    Temp2 = dt.Month;
-                    Temp3 = dt.Day;
+                    year = dt.Year;
+                    month = dt.Month;
+                    day = dt.Day;
 
                     dt = Convert.ToDateTime(DateTime.Now.ToString("HH:mm:ss"));
-                    Temp4 = dt.Hour;
-                    Temp5 = dt.Minute;
-                    Temp6 = dt.Second;
-                    d = true;
+                    hour = dt.Hour;
+                    minute = dt.Minute;
+                    second = dt.Second;
+                    time_ok = true;
                 }
                 catch (IOException)
                 {
                     MessageBox.Show(homepage.GetString("Illegaldataformat"));
-                    d = false;
+                    time_ok = false;
                 }
 
-                if (d == true)
+                if (time_ok == true)
                 {
                     homepage.para.flag_wr_finish = false;
                     homepage.para.flag_rd_finish = false;
-                    Temp1 -= 2000;
-                    i = (Temp1 << 9) + (Temp2 << 5) + Temp3;
+                    year -= 2000;
+                    i = (year << 9) + (month << 5) + day;
                     homepage.para.Tx_data[3, 0] = (ushort)i;
 
-                    i = Temp4 * 100 + Temp5;
+                    i = hour * 100 + minute;
                     homepage.para.Tx_data[3, 1] = (ushort)i;
 
                     // DayOfWeek numbers Sunday as 0, and the device expects 1–7 with Sunday as 7.
