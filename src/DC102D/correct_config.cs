@@ -242,7 +242,7 @@ namespace DC102D
             int i;
             int k;
             int[] v = new int[21];
-            string a;
+            string s_value;
             if (adjust_en == false) return;
             try
             {
@@ -276,7 +276,7 @@ namespace DC102D
             }
 
             i = 0;
-            a = "";
+            s_value = "";
             for (; i < 21; i++)
             {
                 // Every row is first reset to the coefficient read from the device. A row is
@@ -312,8 +312,8 @@ namespace DC102D
                         adjust_data[i, 3] = (int)f;
                     }
                 }
-                a += "   ";
-                a += adjust_data[i, 0].ToString();
+                s_value += "   ";
+                s_value += adjust_data[i, 0].ToString();
             }
 
             i = 0;
@@ -338,7 +338,7 @@ namespace DC102D
         private void button3_Click(object sender, EventArgs e)
         {
 
-            string a;
+            string s_value;
            int[] v = new int[22];
            int i;
            int j;
