@@ -663,16 +663,16 @@ namespace DC102D
                     // The flattened buffer is split into three blocks of 105 words, 315 in all.
                     // Words past those the table filled come from whatever Tx_buffer already held.
                     homepage.config_number = 105;
-                    for (k = 0; k < 105; k++)
+                    for (k = 0; k < homepage.config_number; k++)
                     {
                         homepage.para.Tx_data[0, k] = homepage.para.Tx_buffer[i++];
                     }
-                    for (k = 0; k < 105; k++)
+                    for (k = 0; k < homepage.config_number; k++)
                     {
                         homepage.para.Tx_data[1, k] = homepage.para.Tx_buffer[i++];
                     }
 
-                    for (k = 0; k < 105; k++)
+                    for (k = 0; k < homepage.config_number; k++)
                     {
                         homepage.para.Tx_data[2, k] = homepage.para.Tx_buffer[i++];
                     }
