@@ -581,11 +581,9 @@ namespace DC102D
                 }
                 else
                 {
-                    string str;
-                    str = config.my_table[0].modu_name;
                     // Only a table whose module name is "DC102D" is accepted. On success the
                     // module selection is forced to the first entry, form_class 1.
-                    if (str != "DC102D")
+                    if (config.my_table[0].modu_name != "DC102D")
                     {
                         MessageBox.Show(homepage.GetString("DataError"));
 
@@ -713,10 +711,8 @@ namespace DC102D
                 }
                 else
                 {
-                    string str;
                     // 第二张表：载入 my_table[1]（button15 发送它），文件名显示在 label115
-                    str = config.my_table[1].modu_name;
-                    if (str != "DC102D")
+                    if (config.my_table[1].modu_name != "DC102D")
                     {
                         MessageBox.Show(homepage.GetString("DataError"));
                     }
