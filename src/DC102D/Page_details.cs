@@ -377,14 +377,14 @@ namespace DC102D
                 int temp;
                 // Rx_status[80] packs one 4-bit sensor type per temperature channel. Bits 0-3
                 // belong to the first channel, 4-7 to the second and 8-11 to the third.
-                temp = (int)(homepage.store[tag_details].Rx_status[80] & 0x000F);
+                temp = homepage.store[tag_details].Rx_status[80] & 0x000F;
 
                 meter_panle_set(temp, homepage.store[tag_details].Rx_status[3], pictureBox35, homepage.store[tag_details].temp_pre_sort);
                 meter_digtal_set(temp, homepage.store[tag_details].Rx_status[3], label136, homepage.store[tag_details].temp_pre_sort);
-                temp = (int)((homepage.store[tag_details].Rx_status[80] & 0x00F0) >> 4);
+                temp = (homepage.store[tag_details].Rx_status[80] & 0x00F0) >> 4;
                 meter_panle_set(temp, homepage.store[tag_details].Rx_status[4], pictureBox34, homepage.store[tag_details].temp_pre_sort);
                 meter_digtal_set(temp, homepage.store[tag_details].Rx_status[4], label21, homepage.store[tag_details].temp_pre_sort);
-                temp = (int)((homepage.store[tag_details].Rx_status[80] & 0x0F00) >> 8);
+                temp = (homepage.store[tag_details].Rx_status[80] & 0x0F00) >> 8;
                 meter_panle_set(temp, homepage.store[tag_details].Rx_status[88], pictureBox33, homepage.store[tag_details].temp_pre_sort);
                 meter_digtal_set(temp, homepage.store[tag_details].Rx_status[88], label20, homepage.store[tag_details].temp_pre_sort);
                 // Type 7 and a sort of 0 are fixed for the voltage dial, not taken from
@@ -429,13 +429,13 @@ namespace DC102D
 
                 // This repeats the three-channel temperature display for the second panel. The
                 // third channel here uses Rx_status[5], while the first panel uses [88].
-                temp = (int)(homepage.store[tag_details].Rx_status[80] & 0x000F);
+                temp = homepage.store[tag_details].Rx_status[80] & 0x000F;
                 meter_panle_set(temp, homepage.store[tag_details].Rx_status[3], pictureBox28, homepage.store[tag_details].temp_pre_sort);
                 meter_digtal_set(temp, homepage.store[tag_details].Rx_status[3], label130, homepage.store[tag_details].temp_pre_sort);
-                temp = (int)((homepage.store[tag_details].Rx_status[80] & 0x00F0) >> 4);
+                temp = (homepage.store[tag_details].Rx_status[80] & 0x00F0) >> 4;
                 meter_panle_set(temp, homepage.store[tag_details].Rx_status[4], pictureBox29, homepage.store[tag_details].temp_pre_sort);
                 meter_digtal_set(temp, homepage.store[tag_details].Rx_status[4], label131, homepage.store[tag_details].temp_pre_sort);
-                temp = (int)((homepage.store[tag_details].Rx_status[80] & 0x0F00) >> 8);
+                temp = (homepage.store[tag_details].Rx_status[80] & 0x0F00) >> 8;
                 meter_panle_set(temp, homepage.store[tag_details].Rx_status[5], pictureBox30, homepage.store[tag_details].temp_pre_sort);
                 meter_digtal_set(temp, homepage.store[tag_details].Rx_status[5], label132, homepage.store[tag_details].temp_pre_sort);
                 meter_panle_set(7, homepage.store[tag_details].Rx_status[1], pictureBox31, 0);
