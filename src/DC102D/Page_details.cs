@@ -145,14 +145,14 @@ namespace DC102D
                         }
                         // In the history record, 20000 marks a value the device did not record.
                         // The cell then shows the same "- - -" text as a disabled value.
-                        if (homepage.store[tag_details].Rx_history[faut_index, 10] != 20000)
+                        if (homepage.store[tag_details].Rx_history[faut_index, 10] != variable.data_disable)
                             set_stringgrid_data(dataGridView2, 10, k, homepage.store[tag_details].Rx_history[faut_index, 10], 1);   //pulse_width
                         else
                             set_stringgrid_str(dataGridView2, 10, k, "- - -");
                         for (j = 11; j < 23; j++)
                         {
 
-                            if (homepage.store[tag_details].Rx_history[faut_index, j] != 20000)
+                            if (homepage.store[tag_details].Rx_history[faut_index, j] != variable.data_disable)
                                 set_stringgrid_data1(dataGridView2, j, k, homepage.store[tag_details].Rx_history[faut_index, j], 0);	//U_phase_movevalue	V_phase_movevalue	W_phase_movevalue	U_phase_voltage	U_phase_current	V_phase_voltage	V_phase_current	W_phase_voltage	W_phase_current
                             else
                                 set_stringgrid_str(dataGridView2, j, k, "- - -");
@@ -161,7 +161,7 @@ namespace DC102D
                         for (j = 23; j < 26; j++)
                         {
 
-                            if (homepage.store[tag_details].Rx_history[faut_index, j] != 20000)
+                            if (homepage.store[tag_details].Rx_history[faut_index, j] != variable.data_disable)
                                 set_stringgrid_data1(dataGridView2, j, k, homepage.store[tag_details].Rx_history[faut_index, j], 0);	//param_identify_event	param_identify_state	Dir_state
                             else
                                 set_stringgrid_str(dataGridView2, j, k, "- - -");
@@ -180,12 +180,12 @@ namespace DC102D
                         run_time += homepage.store[tag_details].Rx_history[faut_index, j++];
                         set_stringgrid_data(dataGridView2, 28, k, run_time, 1);		//运行时间s
                         // Grid columns and history indexes are offset by one from here on.
-                        if (homepage.store[tag_details].Rx_history[faut_index, 30] != 20000)
+                        if (homepage.store[tag_details].Rx_history[faut_index, 30] != variable.data_disable)
                             set_stringgrid_data(dataGridView2, 29, k, homepage.store[tag_details].Rx_history[faut_index, 30], 0);  //DO状态
                         else
                             set_stringgrid_str(dataGridView2, 29, k, "- - -");
                         // Same offset: index 31 shows in column 30.
-                        if (homepage.store[tag_details].Rx_history[faut_index, 31] != 20000)
+                        if (homepage.store[tag_details].Rx_history[faut_index, 31] != variable.data_disable)
                             set_stringgrid_data(dataGridView2, 30, k, homepage.store[tag_details].Rx_history[faut_index, 31], 0);	//现场总线接点状态
                         else
                             set_stringgrid_str(dataGridView2, 30, k, "- - -");
