@@ -647,9 +647,9 @@ namespace DC102D
                 }
             }
 			Serial=checkdata;
-			int i1=Serial>>8;
-			int i2=Serial%256;
-			Serial=(i2<<8)|i1;
+			int high_byte=Serial>>8;
+			int low_byte=Serial%256;
+			Serial=(low_byte<<8)|high_byte;
             return Serial;
         }
 
