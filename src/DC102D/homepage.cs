@@ -1991,7 +1991,7 @@ namespace DC102D
 								        variable.child[j]=new load_page(this);
 								        variable.child[j].MdiParent=this;//将子界面作为MdiParent窗体的子窗体；
 								        variable.child[j].StartPosition=FormStartPosition.Manual;
-								        variable.child[j].Location=new Point((Int32)index1,65);
+								        variable.child[j].Location=new Point(index1,65);
 								        variable.child[j].tag=j;
 								        variable.child[j].label2.Text=arr.ToString();
 								        variable.child[j].label1.Text=str_formclass[form_class-1];
@@ -2004,7 +2004,7 @@ namespace DC102D
 						        variable.serlect=j;
 						        store[j].form_class=form_class;
 						        store[j].top=65;
-						        store[j].left=(int)index1;
+						        store[j].left=index1;
 						        store[j].addr_com=arr;
 						        store[j].station_name=str_com;
 								store[j].password=password;
