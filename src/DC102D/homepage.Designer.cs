@@ -337,7 +337,7 @@ namespace DC102D
         public static string[] str_formclass = new string[] { "DC102D" };
         public static variable.store_class[] store = new variable.store_class[5];
         public static variable.para_class para = new variable.para_class();
-        public static int config_number = 0x69;
+        public static int config_number = 105;
         public static System.Resources.ResourceManager resourceManager = null;
     }
 }
