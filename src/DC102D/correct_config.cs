@@ -242,7 +242,7 @@ namespace DC102D
             int i;
             int k;
             int[] v = new int[21];
-            string a;
+            string s_value;
             if (adjust_en == false) return;
             try
             {
@@ -276,7 +276,7 @@ namespace DC102D
             }
 
             i = 0;
-            a = "";
+            s_value = "";
             for (; i < 21; i++)
             {
                 // Every row is first reset to the coefficient read from the device. A row is
@@ -312,8 +312,8 @@ namespace DC102D
                         adjust_data[i, 3] = (int)f;
                     }
                 }
-                a += "   ";
-                a += adjust_data[i, 0].ToString();
+                s_value += "   ";
+                s_value += adjust_data[i, 0].ToString();
             }
 
             i = 0;
@@ -338,7 +338,7 @@ namespace DC102D
         private void button3_Click(object sender, EventArgs e)
         {
 
-            string a;
+            string s_value;
            int[] v = new int[22];
            int i;
            int j;
@@ -473,7 +473,7 @@ namespace DC102D
         {
             int i;
             int j;
-            int Temp1 = 0, Temp2 = 0, Temp3 = 0, Temp4 = 0, Temp5 = 0, Temp6 = 0;
+            int year = 0, month = 0, day = 0, hour = 0, minute = 0, second = 0;
 
             homepage.para.hid_tips = false;
             // When both login.Uart_Open and login.USB_Open are set, the com dialog is shown in
@@ -489,7 +489,7 @@ namespace DC102D
                 homepage.para.form_class = (byte)(comboBox1.SelectedIndex + 1);
 
                 DateTime dt;
-                bool d = false;
+                bool time_ok = false;
 
                 try
                 {
@@ -497,31 +497,31 @@ namespace DC102D
                     // example, 2024-03-15 gives 24·512 + 3·32 + 15 = 12399. The time is packed as
                     // hour·100 + minute, so 14:07 gives 1407. Seconds are read but not sent.
                     dt = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd"));
-                    Temp1 = dt.Year;
-                    Temp2 = dt.Month;
-                    Temp3 = dt.Day;
+                    year = dt.Year;
+                    month = dt.Month;
+                    day = dt.Day;
 
                     dt = Convert.ToDateTime(DateTime.Now.ToString("HH:mm:ss"));
-                    Temp4 = dt.Hour;
-                    Temp5 = dt.Minute;
-                    Temp6 = dt.Second;
-                    d = true;
+                    hour = dt.Hour;
+                    minute = dt.Minute;
+                    second = dt.Second;
+                    time_ok = true;
                 }
                 catch (IOException)
                 {
                     MessageBox.Show(homepage.GetString("Illegaldataformat"));
-                    d = false;
+                    time_ok = false;
                 }
 
-                if (d == true)
+                if (time_ok == true)
                 {
                     homepage.para.flag_wr_finish = false;
                     homepage.para.flag_rd_finish = false;
-                    Temp1 -= 2000;
-                    i = (Temp1 << 9) + (Temp2 << 5) + Temp3;
+                    year -= 2000;
+                    i = (year << 9) + (month << 5) + day;
                     homepage.para.Tx_data[3, 0] = (ushort)i;
 
-                    i = Temp4 * 100 + Temp5;
+                    i = hour * 100 + minute;
                     homepage.para.Tx_data[3, 1] = (ushort)i;
 
                     // DayOfWeek numbers Sunday as 0, and the device expects 1–7 with Sunday as 7.
@@ -581,11 +581,9 @@ namespace DC102D
                 }
                 else
                 {
-                    string str;
-                    str = config.my_table[0].modu_name;
                     // Only a table whose module name is "DC102D" is accepted. On success the
                     // module selection is forced to the first entry, form_class 1.
-                    if (str != "DC102D")
+                    if (config.my_table[0].modu_name != "DC102D")
                     {
                         MessageBox.Show(homepage.GetString("DataError"));
 
@@ -663,16 +661,16 @@ namespace DC102D
                     // The flattened buffer is split into three blocks of 105 words, 315 in all.
                     // Words past those the table filled come from whatever Tx_buffer already held.
                     homepage.config_number = 105;
-                    for (k = 0; k < 105; k++)
+                    for (k = 0; k < homepage.config_number; k++)
                     {
                         homepage.para.Tx_data[0, k] = homepage.para.Tx_buffer[i++];
                     }
-                    for (k = 0; k < 105; k++)
+                    for (k = 0; k < homepage.config_number; k++)
                     {
                         homepage.para.Tx_data[1, k] = homepage.para.Tx_buffer[i++];
                     }
 
-                    for (k = 0; k < 105; k++)
+                    for (k = 0; k < homepage.config_number; k++)
                     {
                         homepage.para.Tx_data[2, k] = homepage.para.Tx_buffer[i++];
                     }
@@ -713,10 +711,8 @@ namespace DC102D
                 }
                 else
                 {
-                    string str;
                     // 第二张表：载入 my_table[1]（button15 发送它），文件名显示在 label115
-                    str = config.my_table[1].modu_name;
-                    if (str != "DC102D")
+                    if (config.my_table[1].modu_name != "DC102D")
                     {
                         MessageBox.Show(homepage.GetString("DataError"));
                     }
