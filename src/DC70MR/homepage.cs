@@ -1710,8 +1710,7 @@ namespace DC70MR
                     crc_check &= 0xFFFF;
                 }
             }
-            int crc_check_temp = crc_check;
-            return crc_check_temp;
+            return crc_check;
         }
         #endregion
         private void receive_usb()
