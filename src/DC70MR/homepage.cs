@@ -819,11 +819,9 @@ namespace DC70MR
         }
         public static void Send(Socket client, byte[] data,int length)
         {
-            byte[] data1 = new byte[length];
-            data1 = data;
             try
             {
-                client.BeginSend(data1, 0, length, 0,new AsyncCallback(SendCallback), client);
+                client.BeginSend(data, 0, length, 0,new AsyncCallback(SendCallback), client);
             }
             catch (Exception)
             {
