@@ -125,7 +125,7 @@ namespace DC70MR
                 }
                 else
                 {
-                    if (LCID == 0x0c04|| LCID == 5124 || LCID == 0x1004 || LCID == 4100 || LCID == 0x0404 || LCID == 1028) // 语言标准化符合要求且默认为繁体中文时，且没有语言配置文件时,设置软件语言为繁体中文
+                    if (LCID == 0x0c04 || LCID == 0x1404 || LCID == 0x1004 || LCID == 0x0404) // 语言标准化符合要求且默认为繁体中文时，且没有语言配置文件时,设置软件语言为繁体中文
                     {
                         language = 2;
                     }
@@ -819,11 +819,9 @@ namespace DC70MR
         }
         public static void Send(Socket client, byte[] data,int length)
         {
-            byte[] data1 = new byte[length];
-            data1 = data;
             try
             {
-                client.BeginSend(data1, 0, length, 0,new AsyncCallback(SendCallback), client);
+                client.BeginSend(data, 0, length, 0,new AsyncCallback(SendCallback), client);
             }
             catch (Exception)
             {
@@ -1710,8 +1708,7 @@ namespace DC70MR
                     crc_check &= 0xFFFF;
                 }
             }
-            int crc_check_temp = crc_check;
-            return crc_check_temp;
+            return crc_check;
         }
         #endregion
         private void receive_usb()
