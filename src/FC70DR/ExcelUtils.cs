@@ -1,10 +1,10 @@
-using OfficeOpenXml; // ← これを必ず参照
+using OfficeOpenXml;
 using System;
-using System.Collections.Generic; // ← CS0246対策
+using System.Collections.Generic;
 using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
-using System.Data; // ← CS0103対策（DataTableなど）
+using System.Data;
 
 namespace FC70DR
 {
