@@ -14,7 +14,7 @@ namespace FC70DR
         public static void DrawPin(PictureBox pictureBox, ImageList imageList, int Dsdatamax, int Dsdatamin, int Dsdata, int Index)
         {
             Image oldImage = pictureBox.BackgroundImage;    //上次画的合成图
-            // The background is set from the ImageList first because line 51 reads it back as the
+            // The background is set from the ImageList first because imgPointer reads it back as the
             // clean dial that the needle is painted over.
             pictureBox.BackgroundImage = imageList.Images[Index];
             oldImage?.Dispose();
