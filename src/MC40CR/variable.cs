@@ -7,10 +7,6 @@ namespace MC40CR
     {
         //收发缓存数量
         public static int data_disable = 20 * 1000;
-        /// <summary>
-        /// 20 * 1000 = 20000 and 50 * 1000 = 50000; the product is kept so the thousand factor
-        /// stays visible when either size is tuned.
-        /// </summary>
         public static int data_open = 50 * 1000;
         /// <summary>
         /// Null until filled at runtime, so a reader must check for null or run after the fill.
